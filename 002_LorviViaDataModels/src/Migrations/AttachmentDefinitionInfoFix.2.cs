@@ -1,0 +1,22 @@
+using LorviVia.DataModels.Db;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace LorviVia.DataModels.Migrations
+{
+    /// <inheritdoc />
+    [DbContext(typeof(RalneViaDb))]
+    [Migration("20231030081337_AttachmentDefinitionInfoFix")]
+    public partial class AttachmentDefinitionInfoFix : Migration
+    {
+        /// <summary>
+        /// EF Core creates migrations by reflection, so this public parameterless constructor must
+        /// stay.
+        /// </summary>
+        public AttachmentDefinitionInfoFix()
+        {
+        }
+    }
+}

@@ -1,0 +1,10 @@
+using MY.Shared.DTOs;
+
+namespace LorviVia.Shared.DTOs;
+
+/// <summary>
+/// City lookup entry; all its fields come from BaseDto.
+/// </summary>
+public class CityDto : BaseDto
+{
+}

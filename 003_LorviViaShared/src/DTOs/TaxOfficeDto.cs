@@ -1,0 +1,11 @@
+using MY.Shared.DTOs;
+
+namespace LorviVia.Shared.DTOs;
+
+/// <summary>
+/// City is kept as plain text rather than an id.
+/// </summary>
+public class TaxOfficeDto : BaseDto
+{
+    public string City { get; set; } = string.Empty;
+}

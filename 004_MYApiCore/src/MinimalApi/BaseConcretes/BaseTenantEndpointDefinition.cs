@@ -1,0 +1,247 @@
+using AutoMapper;
+using AutoMapper.QueryableExtensions;
+using DevExtreme.AspNet.Data;
+using DevExtreme.AspNet.Data.ResponseModel;
+using ExtensionsLibrary;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Http;
+using Microsoft.Extensions.Logging;
+using MY.ApiCore.Data.Concretes;
+using MY.ApiCore.Data.Repositories;
+using MY.ApiCore.Extensions;
+using MY.ApiCore.Models;
+using MY.ApiCore.MinimalApi.Core;
+using MY.Shared.DTOs;
+using System.Linq.Expressions;
+using System.Security.Claims;
+
+namespace MY.ApiCore.MinimalApi.BaseConcretes
+{
+	public class BaseTenantEndpointDefinition<T,TDto> : EndPointDefinitionBase where T : TenantModel where TDto : BaseDto
+	{
+		#region Events
+
+        #region OnBefore Events
+
+        protected Action<ITenantRepository<T>, IMapper, ClaimsPrincipal, int> OnBeforeGet = null!;
+        protected Action<ITenantRepository<T>, IMapper, ClaimsPrincipal, BindableDataSourceLoadOptions> OnBeforeGetMany = null!;
+        protected Action<ITenantRepository<T>, IMapper, ClaimsPrincipal, TDto> OnBeforePost = null!;
+        protected Action<ITenantRepository<T>, IMapper, ClaimsPrincipal, TDto> OnBeforePut = null!;
+        protected Action<ITenantRepository<T>, IMapper, ClaimsPrincipal, int> OnBeforeDelete = null!;
+
+
+        protected Func<ITenantRepository<T>, IMapper, ClaimsPrincipal, int, Task> OnBeforeGetAsync = null!;
+        protected Func<ITenantRepository<T>, IMapper, ClaimsPrincipal, BindableDataSourceLoadOptions, Task> OnBeforeGetManyAsync = null!;
+        protected Func<ITenantRepository<T>, IMapper, ClaimsPrincipal, TDto, Task> OnBeforePostAsync = null!;
+        protected Func<ITenantRepository<T>, IMapper, ClaimsPrincipal, TDto, Task> OnBeforePutAsync = null!;
+        protected Func<ITenantRepository<T>, IMapper, ClaimsPrincipal, int, Task> OnBeforeDeleteAsync = null!;
+
+
+        #endregion
+
+        #region OnAfter Events
+
+        protected Action<TDto> OnAfterGet = null!;
+        protected Action<LoadResult> OnAfterGetMany = null!;
+        protected Action<T> OnAfterPost = null!;
+        protected Action<T> OnAfterPut = null!;
+        protected Action OnAfterDelete = null!;
+        
+        
+        protected Func<TDto, Task> OnAfterGetAsync = null!;
+        protected Func<LoadResult, Task> OnAfterGetManyAsync = null!;
+        protected Func<T, Task> OnAfterPostAsync = null!;
+        protected Func<T, Task> OnAfterPutAsync = null!;
+        protected Func<Task> OnAfterDeleteAsync = null!;
+        #endregion
+
+        #endregion
+
+        #region Properties
+
+        public override bool RequireAuthorization { get; set; } = false;
+        public override string AuthorizedRoles { get; set; } = "Admin";
+        public override int Order { get; set; } = 20;
+
+        #endregion
+
+        public override void DefineEndpoints(WebApplication app)
+		{
+			var tName = typeof(T).Name + "s";
+
+			var getEndpoint = app.MapGet("/api/" + tName + "/{id:int}", GetAsync)
+				.Produces<TDto>()
+				.WithTags(tName);
+
+			var getManyEndpoint = app.MapGet("/api/" + tName, GetManyAsync)
+				.Produces<LoadResult>()
+				.WithTags(tName);
+
+			var postEndpoint = app.MapPost("/api/" + tName, AddAsync)
+				.Produces<TDto>(StatusCodes.Status302Found)
+				.WithTags(tName);
+
+			var putEndpoint = app.MapPut("/api/" + tName, UpdateAsync)
+				.Produces<TDto>(StatusCodes.Status302Found)
+				.WithTags(tName);
+
+			var deleteEndpoint = app.MapDelete("/api/" + tName + "/{id:int}", RemoveAsync)
+				.Produces(StatusCodes.Status200OK)
+				.WithTags(tName);
+
+			BindAuthorizationOptions(new[] { getEndpoint, getManyEndpoint, postEndpoint, putEndpoint, deleteEndpoint });
+		}
+
+		public override void DefineServices(IServiceCollection services)
+		{
+			services.AddScoped<ITenantRepository<T>, TenantRepository<T>>();
+		}
+
+
+		private async Task<IResult> GetAsync(ITenantRepository<T> repository, IMapper mapper, ILogger<BaseTenantEndpointDefinition<T,TDto>> logger, ClaimsPrincipal claimsPrincipal, int id)
+		{
+			try
+			{
+				OnBeforeGet?.Invoke(repository,mapper,claimsPrincipal, id);
+				OnBeforeGetAsync?.Invoke(repository,mapper,claimsPrincipal, id);
+				logger.LogInformation("Getting {TypeName} for id {Id}", typeof(T).Name, id);
+
+				var tenantId = -1;
+
+
+				if (RequireAuthorization)
+					tenantId = claimsPrincipal.Claims.GetClaimValue<int>("TenantId");
+
+				var item = await repository.GetAsync(tenantId, id);
+
+				var dto = mapper.Map<TDto>(item);
+				OnAfterGet?.Invoke(dto);
+				OnAfterGetAsync?.Invoke(dto);
+
+				return Results.Ok(dto);
+			}
+			catch (Exception e)
+			{
+				return Results.BadRequest(e.Message);
+			}
+		}
+
+		private async Task<IResult> GetManyAsync(ITenantRepository<T> repository, IMapper mapper, ILogger<BaseTenantEndpointDefinition<T,TDto>> logger, ClaimsPrincipal claimsPrincipal, BindableDataSourceLoadOptions options)
+		{
+			try
+			{
+				OnBeforeGetMany?.Invoke(repository,mapper, claimsPrincipal, options);
+                OnBeforeGetManyAsync?.Invoke(repository, mapper, claimsPrincipal, options);
+                logger.LogInformation("Getting {TypeName} items", typeof(T).Name);
+				var tenantId = -1;
+
+				if (RequireAuthorization)
+					tenantId = claimsPrincipal.Claims.GetClaimValue<int>("TenantId");
+
+				var list = (await repository.GetAllAsync(tenantId)).ProjectTo<TDto>(mapper.ConfigurationProvider);
+
+                var result = await DataSourceLoader.LoadAsync(list, options);
+
+
+
+                OnAfterGetMany?.Invoke(result);
+				OnAfterGetManyAsync?.Invoke(result);
+				return Results.Ok(result);
+			}
+			catch (Exception e)
+			{
+				return Results.BadRequest(e.Message);
+			}
+		}
+
+		private async Task<IResult> AddAsync(ITenantRepository<T> repository, IMapper mapper, ILogger<BaseTenantEndpointDefinition<T,TDto>> logger, ClaimsPrincipal claimsPrincipal, TDto dto)
+		{
+			try
+			{
+				OnBeforePost?.Invoke(repository, mapper, claimsPrincipal, dto);
+                OnBeforePostAsync?.Invoke(repository, mapper, claimsPrincipal, dto);
+
+                logger.LogInformation("Adding new {TypeName}", typeof(T).Name);
+
+				var tenantId = -1;
+
+				var item = mapper.Map<T>(dto);
+
+				if (RequireAuthorization)
+				{
+					tenantId = claimsPrincipal.Claims.GetClaimValue<int>("TenantId");
+					item.CreatedBy = claimsPrincipal.Claims.GetClaimValue<string>(ClaimTypes.Name);
+				}
+
+				await repository.AddAsync(tenantId, item);
+				OnAfterPost?.Invoke(item);
+				OnAfterPostAsync?.Invoke(item);
+
+				return Results.Ok("Add " + typeof(T).Name + " Id=" + item.Id);
+			}
+			catch (Exception e)
+			{
+				return Results.BadRequest(e.Message);
+			}
+		}
+
+		private async Task<IResult> UpdateAsync(ITenantRepository<T> repository, IMapper mapper, ILogger<BaseTenantEndpointDefinition<T,TDto>> logger, ClaimsPrincipal claimsPrincipal, TDto dto)
+		{
+			try
+			{
+				OnBeforePut?.Invoke(repository,mapper,claimsPrincipal, dto);
+				OnBeforePutAsync?.Invoke(repository, mapper, claimsPrincipal, dto);
+
+				logger.LogInformation("Updating {TypeName}", typeof(T).Name);
+
+				var tenantId = -1;
+
+				var item = mapper.Map<T>(dto);
+
+				if (RequireAuthorization)
+				{
+					tenantId = claimsPrincipal.Claims.GetClaimValue<int>("TenantId");
+					item.ModifiedBy = claimsPrincipal.Claims.GetClaimValue<string>(ClaimTypes.Name);
+				}
+
+				await repository.UpdateAsync(tenantId, item);
+				OnAfterPut?.Invoke(item);
+				OnAfterPutAsync?.Invoke(item);
+				return Results.Ok("Update " + typeof(T).Name + " Id=" + item.Id);
+
+			}
+			catch (Exception e)
+			{
+				return Results.BadRequest(e.Message);
+			}
+		}
+
+		private async Task<IResult> RemoveAsync(ITenantRepository<T> repository, IMapper mapper, ILogger<BaseTenantEndpointDefinition<T,TDto>> logger, ClaimsPrincipal claimsPrincipal, int id)
+		{
+			try
+			{
+				OnBeforeDelete?.Invoke(repository,mapper,claimsPrincipal, id);
+                OnBeforeDeleteAsync?.Invoke(repository, mapper, claimsPrincipal, id);
+
+                logger.LogInformation("Deleting {TypeName} for id {Id}", typeof(T).Name, id);
+
+				var tenantId = -1;
+
+				if (RequireAuthorization)
+					tenantId = claimsPrincipal.Claims.GetClaimValue<int>("TenantId");
+
+				await repository.RemoveAsync(tenantId, id);
+				OnAfterDelete?.Invoke();
+				OnAfterDeleteAsync?.Invoke();
+
+				return Results.Ok();
+			}
+			catch (Exception e)
+			{
+				return Results.BadRequest(e.Message);
+			}
+		}
+
+
+	}
+}
