@@ -51,7 +51,7 @@ public static class ExcelExtensions
                         }
                         else
                         {
-                            var convertType = property.PropertyType;
+                            var convertType = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
                             try
                             {
                                 property.SetValue(entity, Convert.ChangeType(cellValue, convertType));
