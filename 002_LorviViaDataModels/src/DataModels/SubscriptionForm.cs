@@ -78,7 +78,7 @@ namespace LorviVia.DataModels.DataModels
         /// Company applicants show the tax number and others show TcNo, e.g. office "X" with TaxNo
         /// "123" gives "X / 123". A missing office still leaves the leading " / ".
         /// </summary>
-        [NotMapped] public string TcVkn => $@"{TaxOfficeInfo} / {(SubscriberType == SubscriberType.Company
+        [NotMapped] public string TcVkn => $@"{TaxOfficeInfo} / {(SubscriberType == SubscriberType.Legal
             ? (TaxNo ?? string.Empty)
             : (TcNo ?? string.Empty))}";
 

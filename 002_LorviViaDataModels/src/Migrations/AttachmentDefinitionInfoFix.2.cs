@@ -7,8 +7,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace LorviVia.DataModels.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(RalneViaDb))]
-    [Migration("20231030081337_AttachmentDefinitionInfoFix")]
     public partial class AttachmentDefinitionInfoFix : Migration
     {
         /// <summary>

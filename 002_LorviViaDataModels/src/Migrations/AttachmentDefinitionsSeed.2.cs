@@ -4,8 +4,6 @@ namespace LorviVia.DataModels.Migrations
     using Microsoft.EntityFrameworkCore.Infrastructure;
     using LorviVia.DataModels.Db;
 
-    [DbContext(typeof(RalneViaDb))]
-    [Migration("20231020125541_AttachmentDefinitionsSeed")]
     public partial class AttachmentDefinitionsSeed : Migration
     {
         /// <summary>

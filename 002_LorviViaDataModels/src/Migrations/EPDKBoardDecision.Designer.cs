@@ -7,8 +7,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace LorviVia.DataModels.Migrations
 {
-    [DbContext(typeof(RalneViaDb))]
-    [Migration("20231031110639_EPDKBoardDecision")]
     public partial class EPDKBoardDecision : Migration
     {
     }

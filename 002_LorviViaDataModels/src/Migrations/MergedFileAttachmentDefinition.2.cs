@@ -4,8 +4,6 @@ using LorviVia.DataModels.Db;
 
 namespace LorviVia.DataModels.Migrations
 {
-    [DbContext(typeof(RalneViaDb))]
-    [Migration("20231027080303_MergedFileAttachmentDefinition")]
     public partial class MergedFileAttachmentDefinition : Migration
     {
     }

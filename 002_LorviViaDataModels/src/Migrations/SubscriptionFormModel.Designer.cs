@@ -10,8 +10,6 @@ using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
 
 namespace LorviVia.DataModels.Migrations
 {
-    [DbContext(typeof(RalneViaDb))]
-    [Migration("20231021125220_SubscriptionFormModel")]
     public partial class SubscriptionFormModel : Migration
     {
         /// <inheritdoc />

@@ -5,7 +5,7 @@ using LorviVia.Shared.Core;
 
 namespace LorviVia.Shared.DTOs;
 
-public class AttachmentDefinitionDto : BaseDto
+public partial class AttachmentDefinitionDto : BaseDto
 {
     /// <summary>
     /// Defaults to true, so a new definition can be edited unless it is explicitly locked.

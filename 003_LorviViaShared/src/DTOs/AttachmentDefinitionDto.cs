@@ -6,7 +6,7 @@ namespace LorviVia.Shared.DTOs;
 /// Describes one kind of attachment a form can carry, with flags for whether it is required,
 /// repeatable or merged.
 /// </summary>
-public class AttachmentDefinitionDto : BaseDto
+public partial class AttachmentDefinitionDto : BaseDto
 {
     public Core.AttachmentType AttachmentType { get; set; }
     public bool IsRequired { get; set; }

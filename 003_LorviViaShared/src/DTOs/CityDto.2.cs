@@ -6,7 +6,7 @@ namespace LorviVia.Shared.DTOs;
 /// <summary>
 /// CityId is a short code string up to six characters, separate from the numeric key in BaseDto.
 /// </summary>
-public class CityDto : BaseDto
+public partial class CityDto : BaseDto
 {
     [MaxLength(100)]
     public string? Name { get; set; }

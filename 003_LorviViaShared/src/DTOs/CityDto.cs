@@ -5,6 +5,6 @@ namespace LorviVia.Shared.DTOs;
 /// <summary>
 /// City lookup entry; all its fields come from BaseDto.
 /// </summary>
-public class CityDto : BaseDto
+public partial class CityDto : BaseDto
 {
 }

@@ -9,6 +9,10 @@ public class Coordinate
     public int Id { get; set; }
     public string Latitude { get; set; } = default!;
     public string Longitude { get; set; } = default!;
+    /// <summary>
+    /// The central meridian of the map zone that the coordinates are given in.
+    /// </summary>
+    public string MiddleLongitude { get; set; } = default!;
     public decimal Distance { get; set; }
     public string TwoSidesLatitude { get; set; } = default!;
     public string TwoSidesLongitude { get; set; } = default!;

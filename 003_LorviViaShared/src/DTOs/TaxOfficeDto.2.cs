@@ -5,7 +5,7 @@ namespace LorviVia.Shared.DTOs;
 /// <summary>
 /// A null TownId means the tax office applies to the whole city.
 /// </summary>
-public class TaxOfficeDto : BaseDto
+public partial class TaxOfficeDto : BaseDto
 {
     public int CityId { get; set; }
     public int? TownId { get; set; }

@@ -5,7 +5,7 @@ namespace LorviVia.Shared.DTOs;
 /// <summary>
 /// City is kept as plain text rather than an id.
 /// </summary>
-public class TaxOfficeDto : BaseDto
+public partial class TaxOfficeDto : BaseDto
 {
     public string City { get; set; } = string.Empty;
 }

@@ -5,9 +5,8 @@ namespace LorviVia.Shared.DTOs;
 /// <summary>
 /// CityId is an int here, while CityDto.CityId is a string, so do not join on the two directly.
 /// </summary>
-public class TownDto : BaseDto
+public partial class TownDto : BaseDto
 {
-    public int CityId { get; set; }
     [MaxLength(100)]
     public string? Name { get; set; }
 }

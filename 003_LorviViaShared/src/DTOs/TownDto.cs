@@ -3,7 +3,7 @@ using System.Text.Json.Serialization;
 
 namespace LorviVia.Shared.DTOs;
 
-public class TownDto : BaseDto
+public partial class TownDto : BaseDto
 {
     /// <summary>
     /// Links the town to its city; CityCode and CityInfo have no default and may be null.

@@ -337,13 +337,13 @@ private async Task<IEnumerable<ParameterScope>> GetScopeChainAsync(string code)
 /// </summary>
 private IQueryable<ParameterDefinition> GetParameterDefinitionsForScopeInternal(string scopeCode)
 {
-    return _scopeRepo.GetAll(m => m.Code == scopeCode, "ParameterDefinitions", "ParameterDefinitions.ParameterValues")
+    return _scopeRepo.GetAll(m => m.Code == scopeCode)
         .SelectMany(m => m.ParameterDefinitions);
 }
 
 private IQueryable<ParameterDefinition> GetParameterDefinitionsForScopeInternal(int scopeId)
 {
-    return _scopeRepo.GetAll(m => m.Id == scopeId, "ParameterDefinitions", "ParameterDefinitions.ParameterValues")
+    return _scopeRepo.GetAll(m => m.Id == scopeId)
         .SelectMany(m => m.ParameterDefinitions);
 }
 
@@ -379,9 +379,9 @@ private IEnumerable<ParameterValue> GetParametersForScopeChain(int scopeReferenc
     var scopeValues = _context.ParameterValues.Where(m => false);
     // A query that is always empty and has the same element type as the per-scope queries, so it
     // can be extended with Union inside the loop.
+    // No Include on either side of the unions below: EF cannot translate a set operation over collection includes,
+    // and the navigations load lazily.
     var scopeDefinitions = _context.ParameterScopes
-        .Include(m => m.ParameterDefinitions)
-            .ThenInclude(m => m.ParameterValues)
         .SelectMany(m => m.ParameterDefinitions)
         .Where(m => false);
 
@@ -459,7 +459,7 @@ private IEnumerable<ParameterValue> GetParametersForScopeChain(int scopeReferenc
     /// a default, not a stored row. Throws ArgumentNullException when the definition lookup found
     /// nothing.
     /// </summary>
-    private ParameterValue GetDefaultValue(ParameterDefinition definition)
+    private static ParameterValue GetDefaultValue(ParameterDefinition definition)
     {
         if (definition == null)
             throw new ArgumentNullException(nameof(definition));

@@ -8,7 +8,6 @@ using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.Logging;
 using MY.ApiCore.Data.Concretes;
 using MY.ApiCore.Data.Repositories;
-using MY.ApiCore.Extensions;
 using MY.ApiCore.Models;
 using MY.ApiCore.MinimalApi.Core;
 using MY.Shared.DTOs;
@@ -17,6 +16,9 @@ using System.Security.Claims;
 
 namespace MY.ApiCore.MinimalApi.BaseConcretes
 {
+	// The namespace MY.ApiCore.Results would hide the minimal-API Results class.
+	using Results = Microsoft.AspNetCore.Http.Results;
+
 	public class BaseTenantEndpointDefinition<T,TDto> : EndPointDefinitionBase where T : TenantModel where TDto : BaseDto
 	{
 		#region Events

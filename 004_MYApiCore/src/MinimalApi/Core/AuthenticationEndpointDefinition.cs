@@ -26,6 +26,9 @@ using AutoMapper.QueryableExtensions;
 
 namespace MY.ApiCore.MinimalApi.Core
 {
+    // The namespace MY.ApiCore.Results would hide the minimal-API Results class.
+    using Results = Microsoft.AspNetCore.Http.Results;
+
     /// <summary>
     /// Maps sign-in and user administration. Login is anonymous; every other route requires one of
     /// the roles in AuthorizedRoles.
@@ -39,7 +42,7 @@ namespace MY.ApiCore.MinimalApi.Core
             var option = GenerateAuthorizationOptions();
             app.MapPost("/api/Authentication", LoginAsync).WithTags("Authentication").Produces<AuthenticationDto>().AllowAnonymous();
             app.MapGet("/api/Authentication", GetUsersAsync).WithTags("Authentication").Produces<LoadResult>().RequireAuthorization(option);
-            app.MapGet("/api/Authentication/{userId:int}", GetUserAsync).WithTags("Authentication").Produces<UserReadDto>().RequireAuthorization(option);
+            app.MapGet("/api/Authentication/{userId:int}", GetUserAsync).WithName(nameof(GetUserAsync)).WithTags("Authentication").Produces<UserReadDto>().RequireAuthorization(option);
             app.MapPost("/api/Authentication/register", RegisterAsync).WithTags("Authentication").Produces<UserReadDto>().RequireAuthorization(option);
             app.MapDelete("/api/Authentication/{userId:int}", DeleteUserAsync).WithTags("Authentication").Produces(StatusCodes.Status200OK).RequireAuthorization(option);
             app.MapGet("/api/Authentication/menu", GetMenuElementsAsync).WithTags("Authentication").Produces<IEnumerable<MenuTreeReadDto>>().RequireAuthorization(option);
