@@ -1,7 +1,6 @@
 using AutoMapper;
 using AutoMapper.QueryableExtensions;
 using DevExtreme.AspNet.Data;
-using DevExtreme.AspNet.Data.ResponseModel;
 using ExtensionsLibrary;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
@@ -33,29 +32,7 @@ namespace MY.ApiCore.MinimalApi.BaseConcretes
 
         public override void DefineEndpoints(WebApplication app)
 		{
-			var tName = typeof(T).Name + "s";
-
-			var getEndpoint = app.MapGet("/api/" + tName + "/{id:int}", GetAsync)
-				.Produces<TDto>()
-				.WithTags(tName);
-
-			var getManyEndpoint = app.MapGet("/api/" + tName, GetManyAsync)
-				.Produces<LoadResult>()
-				.WithTags(tName);
-
-			var postEndpoint = app.MapPost("/api/" + tName, AddAsync)
-				.Produces<TDto>(StatusCodes.Status302Found)
-				.WithTags(tName);
-
-			var putEndpoint = app.MapPut("/api/" + tName, UpdateAsync)
-				.Produces<TDto>(StatusCodes.Status302Found)
-				.WithTags(tName);
-
-			var deleteEndpoint = app.MapDelete("/api/" + tName + "/{id:int}", RemoveAsync)
-				.Produces(StatusCodes.Status200OK)
-				.WithTags(tName);
-
-			BindAuthorizationOptions(new[] { getEndpoint, getManyEndpoint, postEndpoint, putEndpoint, deleteEndpoint });
+			MapCrudEndpoints<TDto>(app, typeof(T).Name + "s", GetAsync, GetManyAsync, AddAsync, UpdateAsync, RemoveAsync);
 		}
 
 		public override void DefineServices(IServiceCollection services)

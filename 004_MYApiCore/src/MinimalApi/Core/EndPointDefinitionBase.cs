@@ -1,3 +1,4 @@
+using DevExtreme.AspNet.Data.ResponseModel;
 using Microsoft.AspNetCore.Authorization;
 
 namespace MY.ApiCore.MinimalApi.Core;
@@ -26,6 +27,34 @@ public abstract class EndPointDefinitionBase : IEndpointDefinition
             Roles = AuthorizedRoles
         };
         return option;
+    }
+
+    /// <summary>
+    /// Maps get, list, add, update and delete at /api/{tName}, tagged tName, with this definition's authorization.
+    /// </summary>
+    protected void MapCrudEndpoints<TDto>(WebApplication app, string tName, Delegate getAsync, Delegate getManyAsync, Delegate addAsync, Delegate updateAsync, Delegate removeAsync)
+    {
+        var getEndpoint = app.MapGet("/api/" + tName + "/{id:int}", getAsync)
+            .Produces<TDto>()
+            .WithTags(tName);
+
+        var getManyEndpoint = app.MapGet("/api/" + tName, getManyAsync)
+            .Produces<LoadResult>()
+            .WithTags(tName);
+
+        var postEndpoint = app.MapPost("/api/" + tName, addAsync)
+            .Produces<TDto>(StatusCodes.Status302Found)
+            .WithTags(tName);
+
+        var putEndpoint = app.MapPut("/api/" + tName, updateAsync)
+            .Produces<TDto>(StatusCodes.Status302Found)
+            .WithTags(tName);
+
+        var deleteEndpoint = app.MapDelete("/api/" + tName + "/{id:int}", removeAsync)
+            .Produces(StatusCodes.Status200OK)
+            .WithTags(tName);
+
+        BindAuthorizationOptions(new[] { getEndpoint, getManyEndpoint, postEndpoint, putEndpoint, deleteEndpoint });
     }
 
     /// <summary>
