@@ -1,6 +1,8 @@
 using System.Text;
+using LorviVia.DataModels.Db;
 using Microsoft.AspNetCore.Authentication.JwtBearer;
 using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Diagnostics;
 using Microsoft.IdentityModel.Tokens;
 using MY.ApiCore.Data;
 using MY.ApiCore.MinimalApi.Extensions;
@@ -8,7 +10,9 @@ using MY.ApiCore.Settings;
 
 var builder = WebApplication.CreateBuilder(args);
 
-builder.Services.AddDbContext<Context>(options => options.UseSqlite(builder.Configuration.GetConnectionString("Default")));
+// The migrations carry their own target models; there is no model snapshot to compare the current model with.
+builder.Services.AddDbContext<Context, RalneViaDb>(options => options.UseSqlite(builder.Configuration.GetConnectionString("Default"))
+    .ConfigureWarnings(warnings => warnings.Ignore(RelationalEventId.PendingModelChangesWarning)));
 builder.Services.Configure<MailSettings>(builder.Configuration.GetSection(nameof(MailSettings)));
 
 // The same TokenService settings that TokenService signs with.
@@ -23,12 +27,12 @@ builder.Services.AddAuthentication(JwtBearerDefaults.AuthenticationScheme).AddJw
     };
 });
 builder.Services.AddAuthorization();
-builder.Services.AddEndpointDefinitions(typeof(Context).Assembly);
+builder.Services.AddEndpointDefinitions(typeof(Context).Assembly, typeof(RalneViaDb).Assembly);
 
 var app = builder.Build();
 
 using (var scope = app.Services.CreateScope())
-    scope.ServiceProvider.GetRequiredService<Context>().Database.EnsureCreated();
+    scope.ServiceProvider.GetRequiredService<Context>().Database.Migrate();
 
 app.UseAuthentication();
 app.UseAuthorization();

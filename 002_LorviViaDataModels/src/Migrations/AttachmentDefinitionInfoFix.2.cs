@@ -1,3 +1,5 @@
+using Microsoft.EntityFrameworkCore;
+using System;
 using LorviVia.DataModels.Db;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
@@ -15,6 +17,19 @@ namespace LorviVia.DataModels.Migrations
         /// </summary>
         public AttachmentDefinitionInfoFix()
         {
+        }
+
+        /// <summary>
+        /// The model as this migration leaves it, which is the previous migration's: only data changes here.
+        /// </summary>
+        protected override void BuildTargetModel(ModelBuilder modelBuilder)
+        {
+            BuildModel(modelBuilder);
+        }
+
+        internal static void BuildModel(ModelBuilder modelBuilder)
+        {
+            SignInfo.BuildModel(modelBuilder);
         }
     }
 }

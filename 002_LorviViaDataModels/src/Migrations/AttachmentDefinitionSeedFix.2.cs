@@ -1,3 +1,4 @@
+using System;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
@@ -9,5 +10,17 @@ namespace LorviVia.DataModels.Migrations
 {
     public partial class AttachmentDefinitionSeedFix : Migration
     {
+        /// <summary>
+        /// The model as this migration leaves it, which is the previous migration's: only data changes here.
+        /// </summary>
+        protected override void BuildTargetModel(ModelBuilder modelBuilder)
+        {
+            BuildModel(modelBuilder);
+        }
+
+        internal static void BuildModel(ModelBuilder modelBuilder)
+        {
+            MergedFileAttachmentDefinition.BuildModel(modelBuilder);
+        }
     }
 }

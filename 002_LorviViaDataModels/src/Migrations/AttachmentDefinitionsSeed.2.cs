@@ -1,3 +1,5 @@
+using Microsoft.EntityFrameworkCore;
+using System;
 namespace LorviVia.DataModels.Migrations
 {
     using Microsoft.EntityFrameworkCore.Migrations;
@@ -13,6 +15,19 @@ namespace LorviVia.DataModels.Migrations
         public AttachmentDefinitionsSeed()
         {
 
+        }
+
+        /// <summary>
+        /// The model as this migration leaves it, which is the previous migration's: only data changes here.
+        /// </summary>
+        protected override void BuildTargetModel(ModelBuilder modelBuilder)
+        {
+            BuildModel(modelBuilder);
+        }
+
+        internal static void BuildModel(ModelBuilder modelBuilder)
+        {
+            AttachmentDefinitions.BuildModel(modelBuilder);
         }
     }
 }

@@ -1,3 +1,5 @@
+using Microsoft.EntityFrameworkCore;
+using System;
 using LorviVia.DataModels.Db;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
@@ -30,6 +32,27 @@ namespace LorviVia.DataModels.Migrations
             migrationBuilder.DropColumn(
                 name: "FILE_MIME_TIPE",
                 table: "tb_ATTACHMENTS");
+        }
+
+        /// <summary>
+        /// The model as this migration leaves it: the previous migration's model and what this one changes.
+        /// </summary>
+        protected override void BuildTargetModel(ModelBuilder modelBuilder)
+        {
+            BuildModel(modelBuilder);
+        }
+
+        internal static void BuildModel(ModelBuilder modelBuilder)
+        {
+            AttachmentDefinitionsSeed.BuildModel(modelBuilder);
+
+            modelBuilder.Entity("LorviVia.DataModels.DataModels.Attachment", b =>
+                {
+                    b.Property<string>("FileMimeType")
+                        .IsRequired()
+                        .HasColumnType("TEXT")
+                        .HasColumnName("FILE_MIME_TIPE");
+                });
         }
     }
 }

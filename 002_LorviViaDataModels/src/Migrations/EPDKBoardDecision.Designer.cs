@@ -1,3 +1,4 @@
+using System;
 using LorviVia.DataModels.Db;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
@@ -9,5 +10,17 @@ namespace LorviVia.DataModels.Migrations
 {
     public partial class EPDKBoardDecision : Migration
     {
+        /// <summary>
+        /// The model as this migration leaves it, which is the previous migration's: only data changes here.
+        /// </summary>
+        protected override void BuildTargetModel(ModelBuilder modelBuilder)
+        {
+            BuildModel(modelBuilder);
+        }
+
+        internal static void BuildModel(ModelBuilder modelBuilder)
+        {
+            AttachmentDefinitionInfoFix.BuildModel(modelBuilder);
+        }
     }
 }

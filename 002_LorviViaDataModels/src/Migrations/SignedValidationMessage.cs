@@ -1,3 +1,5 @@
+using Microsoft.EntityFrameworkCore;
+using System;
 using LorviVia.DataModels.Db;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
@@ -27,6 +29,26 @@ namespace LorviVia.DataModels.Migrations
             migrationBuilder.DropColumn(
                 name: "VALIDATION_MESSAGE",
                 table: "tb_ATTACHMENTS");
+        }
+
+        /// <summary>
+        /// The model as this migration leaves it: the previous migration's model and what this one changes.
+        /// </summary>
+        protected override void BuildTargetModel(ModelBuilder modelBuilder)
+        {
+            BuildModel(modelBuilder);
+        }
+
+        internal static void BuildModel(ModelBuilder modelBuilder)
+        {
+            SignedAttachmentContent.BuildModel(modelBuilder);
+
+            modelBuilder.Entity("LorviVia.DataModels.DataModels.Attachment", b =>
+                {
+                    b.Property<string>("ValidationMessage")
+                        .HasColumnType("TEXT")
+                        .HasColumnName("VALIDATION_MESSAGE");
+                });
         }
     }
 }

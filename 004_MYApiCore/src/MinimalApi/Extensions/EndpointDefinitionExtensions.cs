@@ -50,7 +50,12 @@ public static class EndpointDefinitionExtensions
         services.AddAutoMapper(config =>
         {
             foreach (var (entity, attribute) in entities.Where(m => m.Attribute.AutomaticMapping || m.Attribute.AutomaticEndpointCreation))
-                config.CreateMap(entity, attribute.DtoType).ReverseMap();
+            {
+                // Two plain maps rather than ReverseMap, which would rebuild navigations (a new City from a TownDto's
+                // CityCode) that EF would then insert.
+                config.CreateMap(entity, attribute.DtoType);
+                config.CreateMap(attribute.DtoType, entity);
+            }
         });
 
         foreach (var (entity, attribute) in entities.Where(m => m.Attribute.AutomaticEndpointCreation))
