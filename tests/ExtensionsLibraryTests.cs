@@ -117,6 +117,26 @@ public class ExtensionsLibraryTests
         Assert.Equal(new[] { "Name değeri boş olamaz" }, errors);
     }
 
+    public class Meter
+    {
+        [ExcelHeader("Ad")] public string Name { get; set; }
+        [ExcelHeader("Tarih")] public DateTime Tarih { get; set; }
+    }
+
+    [Fact]
+    public void OpenXml_ExportedDateCellsOpenAsDates()
+    {
+        var bytes = typeof(Meter).ExportExcel(new[] { new Meter { Name = "a", Tarih = new DateTime(2025, 3, 7) }, new Meter { Name = "b", Tarih = new DateTime(2025, 12, 31, 14, 30, 0) } }, "Sayfa");
+
+        using var package = new ExcelPackage(new MemoryStream(bytes));
+        var sheet = package.Workbook.Worksheets["Sayfa"];
+        Assert.Equal("Ad", sheet.Cells[1, 1].Value);
+        Assert.Equal("Tarih", sheet.Cells[1, 2].Value);
+        Assert.Equal("a", sheet.Cells[2, 1].Value);
+        Assert.Equal(new DateTime(2025, 3, 7), DateTime.FromOADate((double)sheet.Cells[2, 2].Value));
+        Assert.Equal(new DateTime(2025, 12, 31, 14, 30, 0), DateTime.FromOADate((double)sheet.Cells[3, 2].Value));
+    }
+
     [Fact]
     public void QrCode_HasModulesTimesPixelSize()
     {

@@ -62,6 +62,10 @@ public class HttpJobTests : IClassFixture<ProgramFactory>
         var menu = await client.GetFromJsonAsync<MenuTreeReadDto[]>("/api/Authentication/menu");
 
         Assert.Equal(new[] { "Settings" }, menu.Select(m => m.Code));
+        var childs = menu[0].Childs.OrderBy(c => c.Order).ToArray();
+        Assert.Equal(new[] { "Settings.UserProfile", "Settings.Register" }, childs.Select(c => c.Code));
+        Assert.Equal(new[] { "/settings/profile", "/settings/register" }, childs.Select(c => c.Url));
+        Assert.All(childs, c => Assert.Equal("Settings", c.ParentCode));
     }
 
     [Fact]

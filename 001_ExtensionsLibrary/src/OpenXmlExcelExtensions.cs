@@ -339,10 +339,9 @@ public static class OpenXmlExcelExtensions
                         //fix the datetime
                         if (property.PropertyType == typeof(DateTime) && value is DateTime)
                         {
-                            // The date is written with DateTime.ToString, so its text follows the
-                            // current culture.
+                            // A date cell holds the date as ISO 8601 text, whatever the culture.
                             var dateValue = ConverterExtensions.ToDateTime(value, default(DateTime));
-                            cell.CellValue = new CellValue(dateValue.ToString());
+                            cell.CellValue = new CellValue(dateValue);
                             cell.DataType = CellValues.Date;
                         }
                         else

@@ -15,4 +15,6 @@ public class MenuTreeReadDto : BaseDto
     public string Icon { get; set; }
     [JsonPropertyName("order")]
     public int Order { get; set; }
+    [JsonPropertyName("childs")]
+    public ICollection<MenuTreeReadDto> Childs { get; set; }
 }
