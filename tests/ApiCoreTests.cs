@@ -5,7 +5,9 @@ using System.Security.Claims;
 using System.Text;
 using AutoMapper;
 using DevExtreme.AspNet.Mvc;
+using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
+using MY.ApiCore.Data.Concretes;
 using MY.ApiCore.Data.Repositories;
 using MY.ApiCore.Data.Services;
 using MY.ApiCore.DTOs;
@@ -57,6 +59,16 @@ public class ApiCoreTests : IClassFixture<ProgramFactory>
             Assert.Equal(5, service.GetParametersForScope("User", -1).Single(m => m.ParameterDefinitionId == definitionId).Value);
             Assert.Throws<InvalidOperationException>(() => service.SetParameter(definitionId, "System", 0, 1));
         }
+
+        using (var scope = _factory.Services.CreateScope())
+        {
+            // A scope without a type reaches its untyped parent's definitions.
+            var service = Get<IParameterService>(scope);
+            var systemScope = service.GetParameterScope("System");
+            var themeId = service.AddParameterDefinition("Theme", "Tema", service.GetParameterGroup("Forms").Id, systemScope.Id, typeof(int), 2).Id;
+            service.AddParameterScope("Branch", "Şube", systemScope.Id);
+            Assert.Equal(2, service.GetParametersForScope("Branch", 0).Single(m => m.ParameterDefinitionId == themeId).Value);
+        }
     }
 
     [Fact]
@@ -72,14 +84,17 @@ public class ApiCoreTests : IClassFixture<ProgramFactory>
             using var reader = new StreamReader(stream, Encoding.ASCII);
             await using var writer = new StreamWriter(stream, Encoding.ASCII) { AutoFlush = true, NewLine = "\r\n" };
             var lines = new List<string>();
+            var data = false;
             await writer.WriteLineAsync("220 localhost");
             while (await reader.ReadLineAsync() is { } line)
             {
                 lines.Add(line);
+                if (data && line != ".") continue;
                 if (line.StartsWith("EHLO")) await writer.WriteLineAsync("250 localhost");
                 else if (line == "DATA") await writer.WriteLineAsync("354 go on");
-                else if (line == ".") { await writer.WriteLineAsync("250 ok"); break; } // the client keeps its connection for the next mail
-                else if (!lines.Contains("DATA")) await writer.WriteLineAsync("250 ok");
+                else await writer.WriteLineAsync("250 ok");
+                data = line == "DATA";
+                if (lines.Count(m => m == ".") == 2) break; // the client keeps its connection for the next mail
             }
             return string.Join("\n", lines);
         });
@@ -88,12 +103,15 @@ public class ApiCoreTests : IClassFixture<ProgramFactory>
         var helper = factory.Services.GetRequiredService<MailHelper>();
         Assert.Same(helper, factory.Services.GetRequiredService<MY.ApiCore.Helpers.Core.IHelper>());
 
-        Assert.True(await helper.SendMailAsync("Başvurunuz alındı", "<p>Merhaba</p>", "LorviVia", null, new MailAddress("ali@example.org")));
+        // Two requests at once share the singleton helper.
+        var sends = new[] { "ali@example.org", "ayse@example.org" }.Select(to => helper.SendMailAsync("Başvurunuz alındı", "<p>Merhaba</p>", "LorviVia", null, new MailAddress(to)));
+        Assert.Equal(new[] { true, true }, await Task.WhenAll(sends));
 
         var conversation = await received;
         listener.Stop();
         Assert.Contains("MAIL FROM:<noreply@lorvivia.example>", conversation);
         Assert.Contains("RCPT TO:<ali@example.org>", conversation);
+        Assert.Contains("RCPT TO:<ayse@example.org>", conversation);
         Assert.Contains("Subject:", conversation);
         var body = conversation.Split("\n\n", 2)[1].Split("\n.")[0];
         var html = body.Contains(' ') ? body : Encoding.UTF8.GetString(Convert.FromBase64String(body.Replace("\n", "")));
@@ -135,6 +153,13 @@ public class ApiCoreTests : IClassFixture<ProgramFactory>
         await Assert.ThrowsAnyAsync<Exception>(() => repository.GetAsync(1, -1));
         await Assert.ThrowsAnyAsync<Exception>(() => repository.RemoveAsync(1, -1));
         Assert.Equal(2, repository.Count(0));
+
+        // An update keeps the record's tenant, and a record of another tenant is not found.
+        var sa = await repository.GetAsync(0, -1);
+        Assert.ThrowsAny<Exception>(() => repository.UpdateFromContext(1, new User { Code = "sa" }, sa));
+        await Assert.ThrowsAnyAsync<Exception>(() => repository.UpdateFromContextAsync(1, new User { Code = "sa" }, sa));
+        var demo = await repository.UpdateFromContextAsync(-1, new User { Code = "demo" }, await repository.GetAsync(0, 1));
+        Assert.Equal((-1, 1), (sa.TenantId, demo.TenantId));
     }
 
     [Fact]
@@ -150,5 +175,6 @@ public class ApiCoreTests : IClassFixture<ProgramFactory>
         Assert.Equal("1", token.Claims.First(m => m.Type == "UserId").Value);
         Assert.Equal("Admin", token.Claims.First(m => m.Type == ClaimTypes.Role).Value);
         Assert.Equal("demo", token.Claims.First(m => m.Type == ClaimTypes.Name).Value);
+        Assert.Throws<InvalidOperationException>(() => new TokenService(new ConfigurationBuilder().Build()).BuildToken(data));
     }
 }

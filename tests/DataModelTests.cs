@@ -106,7 +106,8 @@ public class DataModelTests : IClassFixture<ProgramFactory>, IDisposable
             Assert.Equal(("Güneş", "Tüzel"), (form.ResourceDescription, form.SubscriberTypeDescription));
             Assert.Equal(("[ ]", "[X]"), (form.Fl0, form.Fl1));
             Assert.Equal("<ul><li>Vergi Levhası</li></ul>", form.AttachmentsHtml);
-            Assert.Contains("<td style='border: 1px solid black; border-collapse: collapse;'>33</td>", form.CoordinatesString);
+            // East takes the longitude, North the latitude.
+            Assert.Contains("<td style='border: 1px solid black; border-collapse: collapse;'>K1</td><td style='border: 1px solid black; border-collapse: collapse;'>32.8</td><td style='border: 1px solid black; border-collapse: collapse;'>39.9</td><td style='border: 1px solid black; border-collapse: collapse;'>33</td>", form.CoordinatesString);
             Assert.Equal(new byte[] { 1, 2 }, form.Attachments.Single(m => m.Code == "TaxPlate").FileContents);
             Assert.Equal("Ortaklık Belgesi", form.Attachments.Single(m => m.Code == "TaxPlate").AttachmentDefinition!.Info);
             Assert.True(context.AttachmentDefinitions.Single(m => m.Code == "Extra").IsMultiple);

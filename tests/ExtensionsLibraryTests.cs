@@ -2,11 +2,15 @@ using System.ComponentModel.DataAnnotations;
 using System.Drawing;
 using System.Net;
 using System.Security.Claims;
+using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Spreadsheet;
 using ExtensionsLibrary;
 using ExtensionsLibrary.CustomAttributes;
 using Microsoft.Data.Sqlite;
 using OfficeOpenXml;
 using Xunit;
+using Color = System.Drawing.Color;
+using XlCell = DocumentFormat.OpenXml.Spreadsheet.Cell;
 
 namespace LorviVia.Tests;
 
@@ -24,6 +28,14 @@ public class ExtensionsLibraryTests
     {
         [Display(Description = "Kırmızı")] Red,
         Blue
+    }
+
+    [Flags]
+    public enum Access
+    {
+        None = 0,
+        Read = 1,
+        Write = 2
     }
 
     [Fact]
@@ -58,6 +70,17 @@ public class ExtensionsLibraryTests
         Assert.Equal(new DateTime(2024, 3, 5), "2024-03-05".ParseToDateTime("ddMMyyyy;yyyy-MM-dd"));
         Assert.Throws<Exception>(() => "20241305".ParseToDateTime("yyyyMMdd"));
         Assert.Equal("05.03.2024", new DateTime(2024, 3, 5).DateTimeToStr("DD.MM.YYYY;yyyyMMdd"));
+        Assert.Equal(2403051020L, new DateTime(2024, 3, 5, 10, 20, 30).ConvertToReadableIntDate());
+    }
+
+    [Fact]
+    public void TimeStamps_RoundTripLocalTimes()
+    {
+        // .ci/run runs the tests in a zone away from UTC, where a local time shows the offset.
+        var local = new DateTime(2024, 3, 5, 10, 20, 30, DateTimeKind.Local);
+        Assert.Equal(local, DateTimeExtensions.UnixTimeToDateTime(local.DateTimeToUnixTime()));
+        Assert.Equal(local, DateTimeExtensions.EdmiTimeStampToDateTime(local.DateTimeToEdmiTime()));
+        Assert.Equal(1709634030, new DateTime(2024, 3, 5, 10, 20, 30, DateTimeKind.Utc).DateTimeToUnixTime());
     }
 
     [Fact]
@@ -67,6 +90,8 @@ public class ExtensionsLibraryTests
         Assert.Equal("Blue", Colour.Blue.GetDescription());
         Assert.Equal(Colour.Red, "Kırmızı".ToEnumFromDescription<Colour>(Colour.Blue));
         Assert.Equal(Colour.Blue, "yok".ToEnumFromDescription(Colour.Blue));
+        Assert.Equal(Access.Read | Access.Write, new[] { Access.Read, Access.Write }.EnumerableToFlags());
+        Assert.Equal(Access.None, Array.Empty<Access>().EnumerableToFlags());
     }
 
     [Fact]
@@ -96,6 +121,27 @@ public class ExtensionsLibraryTests
         Assert.Equal(new[] { "Satır 2: Ad alanı boş geçilemez.", "Satır 2: Count alanına uyumsuz bir değer girilmiştir." }, errors);
     }
 
+    public class Reading
+    {
+        [ExcelHeader("Tarih")] public DateTime DateTime { get; set; }
+        [ExcelHeader("Değer")] public int Value { get; set; }
+    }
+
+    [Fact]
+    public void Excel_DateColumnReadsOleDatesAndRequiresAValue()
+    {
+        using var package = new ExcelPackage(new MemoryStream(typeof(Reading).CreateExcelTemplateFor()));
+        var sheet = package.Workbook.Worksheets[nameof(Reading)];
+        sheet.Cells[2, 1].Value = new DateTime(2025, 3, 7).ToOADate();
+        sheet.Cells[2, 2].Value = 1;
+        sheet.Cells[3, 2].Value = 2;
+
+        var rows = sheet.GetList<Reading>(out var errors);
+
+        Assert.Equal(new DateTime(2025, 3, 7), rows[0].DateTime);
+        Assert.Equal(new[] { "Satır 3: Tarih alanı boş geçilemez." }, errors);
+    }
+
     [Fact]
     public void OpenXml_TemplateFilledInASpreadsheetProgramImportsBack()
     {
@@ -117,16 +163,49 @@ public class ExtensionsLibraryTests
         Assert.Equal(new[] { "Name değeri boş olamaz" }, errors);
     }
 
+    [Fact]
+    public void OpenXml_ImportReadsColumnsPastZAndSkipsColumnsWithoutAKnownHeader()
+    {
+        using var package = new ExcelPackage();
+        var sheet = package.Workbook.Worksheets.Add(nameof(Row));
+        sheet.Cells[1, 1].Value = "Ad";
+        sheet.Cells[1, 2].Value = "Not";
+        sheet.Cells[1, 4].Value = "Adet";
+        sheet.Cells[1, 27].Value = "Oran";
+        sheet.Cells[2, 1].Value = "a";
+        sheet.Cells[2, 2].Value = "not";
+        sheet.Cells[2, 3].Value = "başlıksız";
+        sheet.Cells[2, 4].Value = 3;
+        sheet.Cells[2, 27].Value = 1.5;
+
+        var rows = package.GetAsByteArray().ImportExcel<Row>(out var errors);
+
+        Assert.Empty(errors);
+        Assert.Equal(("a", 3, 1.5), (rows[0].Name, rows[0].Count, rows[0].Rate.Value));
+    }
+
     public class Meter
     {
         [ExcelHeader("Ad")] public string Name { get; set; }
         [ExcelHeader("Tarih")] public DateTime Tarih { get; set; }
+        [ExcelHeader("Aktif")] public bool Active { get; set; }
+        [ExcelHeader("Güç")] public double Power { get; set; }
     }
 
     [Fact]
-    public void OpenXml_ExportedDateCellsOpenAsDates()
+    public void OpenXml_ExportedCellsOpenWithTheirTypes()
     {
-        var bytes = typeof(Meter).ExportExcel(new[] { new Meter { Name = "a", Tarih = new DateTime(2025, 3, 7) }, new Meter { Name = "b", Tarih = new DateTime(2025, 12, 31, 14, 30, 0) } }, "Sayfa");
+        var culture = System.Globalization.CultureInfo.CurrentCulture;
+        System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("tr-TR");
+        byte[] bytes;
+        try
+        {
+            bytes = typeof(Meter).ExportExcel(new[] { new Meter { Name = "a", Tarih = new DateTime(2025, 3, 7), Active = true, Power = 1.25 }, new Meter { Name = "b", Tarih = new DateTime(2025, 12, 31, 14, 30, 0) } }, "Sayfa");
+        }
+        finally
+        {
+            System.Globalization.CultureInfo.CurrentCulture = culture;
+        }
 
         using var package = new ExcelPackage(new MemoryStream(bytes));
         var sheet = package.Workbook.Worksheets["Sayfa"];
@@ -135,6 +214,11 @@ public class ExtensionsLibraryTests
         Assert.Equal("a", sheet.Cells[2, 1].Value);
         Assert.Equal(new DateTime(2025, 3, 7), DateTime.FromOADate((double)sheet.Cells[2, 2].Value));
         Assert.Equal(new DateTime(2025, 12, 31, 14, 30, 0), DateTime.FromOADate((double)sheet.Cells[3, 2].Value));
+        Assert.Equal((true, false), (sheet.Cells[2, 3].Value, sheet.Cells[3, 3].Value));
+        using var document = SpreadsheetDocument.Open(new MemoryStream(bytes), false);
+        var booleanCells = document.WorkbookPart!.WorksheetParts.Single().Worksheet.Descendants<XlCell>().Where(m => m.DataType?.Value == CellValues.Boolean);
+        Assert.Equal(new[] { "1", "0" }, booleanCells.Select(m => m.CellValue!.Text));
+        Assert.Equal(1.25, sheet.Cells[2, 4].Value);
     }
 
     [Fact]

@@ -118,10 +118,46 @@ public class TenantFormFactory : ProgramFactory
         builder.ConfigureTestServices(services =>
         {
             var definitions = (IReadOnlyCollection<IEndpointDefinition>)services.Last(m => m.ServiceType == typeof(IReadOnlyCollection<IEndpointDefinition>)).ImplementationInstance;
-            var forms = new BaseTenantEndpointDefinition<SubscriptionForm, SubscriptionFormDto> { RequireAuthorization = true };
+            var forms = Forms();
+            forms.RequireAuthorization = true;
             forms.DefineServices(services);
             services.AddSingleton<IReadOnlyCollection<IEndpointDefinition>>(definitions.Append(forms).ToList());
         });
+    }
+
+    protected virtual BaseTenantEndpointDefinition<SubscriptionForm, SubscriptionFormDto> Forms() => new();
+}
+
+/// <summary>
+/// The forms' endpoints with an async hook before the list, as a derived definition sets one.
+/// </summary>
+public class HookedFormFactory : TenantFormFactory
+{
+    private class HookedForms : BaseTenantEndpointDefinition<SubscriptionForm, SubscriptionFormDto>
+    {
+        public HookedForms() => OnBeforeGetManyAsync = async (_, _, _, _) =>
+        {
+            await Task.Yield();
+            throw new InvalidOperationException("Liste kapalı");
+        };
+    }
+
+    protected override BaseTenantEndpointDefinition<SubscriptionForm, SubscriptionFormDto> Forms() => new HookedForms();
+}
+
+public class HookedEndpointTests : IClassFixture<HookedFormFactory>
+{
+    private readonly HookedFormFactory _factory;
+
+    public HookedEndpointTests(HookedFormFactory factory) => _factory = factory;
+
+    [Fact]
+    public async Task Forms_AsyncHookFailureStopsTheRequest()
+    {
+        var response = await (await _factory.LoginAsync("demo")).GetAsync("/api/SubscriptionForms");
+
+        Assert.Equal(HttpStatusCode.BadRequest, response.StatusCode);
+        Assert.Equal("\"Liste kapalı\"", await response.Content.ReadAsStringAsync());
     }
 }
 

@@ -350,13 +350,13 @@ public static class DateTimeExtensions
         return date.AddSeconds(-1.0);
     }
 
-    public static int ConvertToReadableIntDate(this DateTime dt)
+    public static long ConvertToReadableIntDate(this DateTime dt)
     {
-        var result = 0;
+        long result = 0;
         try
         {
             if (dt != DateTime.MinValue)
-                result = Convert.ToInt32((dt.Year - 2000).ToString().PadLeft(2, '0') +
+                result = Convert.ToInt64((dt.Year - 2000).ToString().PadLeft(2, '0') +
                                          dt.Month.ToString().PadLeft(2, '0') +
                                          dt.Day.ToString().PadLeft(2, '0') +
                                          dt.Hour.ToString().PadLeft(2, '0') +
@@ -387,7 +387,7 @@ public static class DateTimeExtensions
     /// <returns>Unix time değeri. 1539342914</returns>
     public static int DateTimeToUnixTime(this DateTime dateTime)
     {
-        return Math.Round(dateTime.Subtract(UnixBaseUtcTime).TotalSeconds, 0).ToInt32();
+        return Math.Round(dateTime.ToUniversalTime().Subtract(UnixBaseUtcTime).TotalSeconds, 0).ToInt32();
     }
 
     /// <summary>
@@ -407,7 +407,7 @@ public static class DateTimeExtensions
     /// <returns>Edmi time değeri. 1507816514</returns>
     public static int DateTimeToEdmiTime(this DateTime dateTime)
     {
-        return Math.Round(dateTime.Subtract(EdmiBaseTime).TotalSeconds, 0).ToInt32();
+        return Math.Round(dateTime.ToUniversalTime().Subtract(EdmiBaseTime).TotalSeconds, 0).ToInt32();
     }
 
     public static long ToLongDate(this DateTime dateTime)

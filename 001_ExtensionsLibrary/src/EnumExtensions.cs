@@ -148,7 +148,7 @@ namespace ExtensionsLibrary
         {
             foreach (var value in System.Enum.GetValues(typeof(T)).Cast<T>())
             {
-                if (flags.HasFlag(value))
+                if (Convert.ToInt64(value) != 0 && flags.HasFlag(value))
                 {
                     yield return value;
                 }
@@ -164,7 +164,7 @@ namespace ExtensionsLibrary
         /// <returns></returns>
         public static T EnumerableToFlags<T>(this IEnumerable<T> values) where T : Enum
         {
-            return values.Aggregate((p, n) => (T)(dynamic)((int)(dynamic)p | (int)(dynamic)n));
+            return values.Aggregate(default(T), (p, n) => (T)(dynamic)((int)(dynamic)p | (int)(dynamic)n));
         }
     }
 }

@@ -34,7 +34,8 @@ public static class ExcelExtensions
                         var columnIndex = columnHeader.Index;
                         if (property.Name == nameof(MaxDateWrite.DateTime))
                         {
-                            cellValue = DateTime.FromOADate(sheet.Cells[i, columnIndex].Value.ToDouble(0));
+                            var dateCell = sheet.Cells[i, columnIndex].Value;
+                            cellValue = dateCell == null ? null : DateTime.FromOADate(dateCell.ToDouble(0));
                         }
                         else
                         {
@@ -74,7 +75,8 @@ public static class ExcelExtensions
 
     public static byte[] CreateExcelTemplateFor(this Type type)
     {
-        return CreateExcelTemplateInternal(type, out _).GetAsByteArray();
+        using var excel = CreateExcelTemplateInternal(type, out _);
+        return excel.GetAsByteArray();
     }
 
     private static ExcelPackage CreateExcelTemplateInternal(this Type type, out IEnumerable<ExcelMemberInfo> excelMembers)

@@ -57,7 +57,7 @@ public static class ImageExtensions
 
         // Each module is drawn as a square of pixelsPerModule pixels. For example, a 21 x 21
         // module symbol at 10 pixels per module is 210 pixels wide before any quiet zone.
-        var bitmap = qrCode.GetGraphic(pixelsPerModule, darkColor, lightColor,
+        using var bitmap = qrCode.GetGraphic(pixelsPerModule, darkColor, lightColor,
             icon, iconSizePercent, iconBorderWidth, drawQuietZones, iconBackgroundColor);
 
         // The XML doc promises BMP bytes, so changing the format changes what every caller
@@ -149,7 +149,8 @@ public static class ImageExtensions
     {
         // https://learn.microsoft.com/en-us/dotnet/api/system.drawing.bitmap.-ctor?view=netframework-4.8.1#overloads
 
-        using var ms = new MemoryStream(bytes);
+        // The bitmap reads from the stream for as long as it lives, so the stream is left open.
+        var ms = new MemoryStream(bytes);
         return new Bitmap(ms);
     }
 
@@ -178,8 +179,9 @@ public static class ImageExtensions
         // Null input throws ArgumentNullException. Text that is not valid Base64 throws
         // FormatException before any stream is created.
         byte[] imageBytes = Convert.FromBase64String(base64String);
-        // The stream wraps imageBytes directly, starting at offset 0 and covering its full length.
-        using var ms = new MemoryStream(imageBytes, 0, imageBytes.Length);
+        // The stream wraps imageBytes directly, starting at offset 0 and covering its full length. The
+        // image reads from it for as long as it lives, so it is left open.
+        var ms = new MemoryStream(imageBytes, 0, imageBytes.Length);
 
         ms.Write(imageBytes, 0, imageBytes.Length);
         // Passing true applies colour-management data embedded in the image, if there is any.

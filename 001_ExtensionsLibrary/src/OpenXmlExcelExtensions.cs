@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -45,8 +46,10 @@ public static class OpenXmlExcelExtensions
         foreach (var cell in sheetData.Elements<Row>().First().Elements<Cell>())
         {
             var header = OutputHelper.GetCellStringValue(document, cell);
-            if (!string.IsNullOrEmpty(header))
-                columnIndex.Add(cell.CellReference.Value.Substring(0, 1), headerColumns.First(p => p.GetCustomAttribute<ExcelHeaderAttribute>().HeaderName == header));
+            // A header that no attributed property carries is left out, and so are its cells.
+            var headerProperty = headerColumns.FirstOrDefault(p => p.GetCustomAttribute<ExcelHeaderAttribute>().HeaderName == header);
+            if (!string.IsNullOrEmpty(header) && headerProperty != null)
+                columnIndex.Add(ColumnName(cell), headerProperty);
         }
 
         //get all rows from sheet exclude the first header row
@@ -57,8 +60,9 @@ public static class OpenXmlExcelExtensions
             //find all columns in row--> column cells
             foreach (var cell in row.Elements<Cell>())
             {
-                //get the type property via the column index
-                var property = columnIndex[cell.CellReference.Value.Substring(0, 1)];
+                //get the type property via the column index; a column without a known header is skipped
+                if (!columnIndex.TryGetValue(ColumnName(cell), out var property))
+                    continue;
                 //get the data type from the property
                 var dataType = property.PropertyType;
                 //get the cell value from excel
@@ -78,6 +82,9 @@ public static class OpenXmlExcelExtensions
         return entities;
     }
 
+
+    // The column letters of the cell's reference: "AB12" gives "AB".
+    private static string ColumnName(Cell cell) => string.Concat(cell.CellReference.Value.TakeWhile(char.IsLetter));
 
     //Checks if properties that do not allow null values are always entered.
     public static void PropertiesNullCheck(List<string> errorList, object obj)
@@ -344,9 +351,15 @@ public static class OpenXmlExcelExtensions
                             cell.CellValue = new CellValue(dateValue);
                             cell.DataType = CellValues.Date;
                         }
+                        else if (property.PropertyType == typeof(bool))
+                        {
+                            // A boolean cell holds 1 or 0.
+                            cell.CellValue = new CellValue((bool)value ? 1 : 0);
+                        }
                         else
                         {
-                            cell.CellValue = new CellValue(value?.ToString());
+                            // A number cell is written with the invariant culture, as the format requires.
+                            cell.CellValue = new CellValue(cell.DataType.Value == CellValues.Number ? Convert.ToString(value, CultureInfo.InvariantCulture) : value?.ToString());
                         }
 
                         row.AppendChild(cell);

@@ -254,8 +254,8 @@ namespace LorviVia.DataModels.DataModels
                     innerHtml += $@"<td style='border: 1px solid black; border-collapse: collapse;'>K{coordinate.Id}</td>";
                     // Values are concatenated with the current culture's number format, so the
                     // decimal separator depends on the thread culture.
-                    innerHtml += @"<td style='border: 1px solid black; border-collapse: collapse;'>" + coordinate.Latitude + @"</td>";
                     innerHtml += @"<td style='border: 1px solid black; border-collapse: collapse;'>" + coordinate.Longitude + @"</td>";
+                    innerHtml += @"<td style='border: 1px solid black; border-collapse: collapse;'>" + coordinate.Latitude + @"</td>";
                     innerHtml += @"<td style='border: 1px solid black; border-collapse: collapse;'>" + coordinate.MiddleLongitude + @"</td>";
                     innerHtml += @"</tr>";
                 }

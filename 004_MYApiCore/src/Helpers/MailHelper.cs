@@ -25,6 +25,8 @@ namespace MY.ApiCore.Helpers
                                          """;
 
         private readonly SmtpClient _smtpClient = new SmtpClient();
+        // The helper is a singleton and an SmtpClient sends one mail at a time.
+        private readonly SemaphoreSlim _sendLock = new SemaphoreSlim(1, 1);
         public MailHelper(IOptions<MailSettings> options)
         {
 			var settings = options.Value;
@@ -68,7 +70,15 @@ namespace MY.ApiCore.Helpers
                 email.To.Add(receiver);
             }
 
-            await _smtpClient.SendMailAsync(email);
+            await _sendLock.WaitAsync();
+            try
+            {
+                await _smtpClient.SendMailAsync(email);
+            }
+            finally
+            {
+                _sendLock.Release();
+            }
 
             return await Task.FromResult(true);
         }

@@ -303,8 +303,8 @@ private static IEnumerable<ParameterScope> GetScopeChainInternal(ParameterScope 
 
 private IEnumerable<ParameterScope> GetScopeChain(string code)
 {
-    // All scopes are loaded with ParentScope included, so every parent in the chain is already in
-    // memory for the walk.
+    // The scope comes with its ParentScope; the scopes further up load lazily as the walk reaches
+    // them.
     var currentScope = _scopeRepo.GetAll(null, "ParentScope", "ScopeType").FirstOrDefault(m => m.Code == code);
 
     return GetScopeChainInternal(currentScope);
@@ -395,8 +395,8 @@ private IEnumerable<ParameterValue> GetParametersForScopeChain(int scopeReferenc
         if (scope.ParentScope != null)
         {
             // Loads the record that the current reference points at, using the current scope's
-            // type. It is needed to read the id of the parent record.
-            var dbScope = _context.GetElement(scope.ScopeType.Type, currentReference);
+            // type. It is needed to read the id of the parent record. A scope without a type has none.
+            var dbScope = scope.ScopeType == null ? null : _context.GetElement(scope.ScopeType.Type, currentReference);
 
             // If the parent scope has no type, it is not tied to a record, so its values are
             // stored under reference 0.
@@ -410,9 +410,9 @@ private IEnumerable<ParameterValue> GetParametersForScopeChain(int scopeReferenc
                 // plus "Id". For example, with a child type Invoice and a parent type Customer, it
                 // reads CustomerId on invoice 42, and that value, say 7, becomes the reference for
                 // the Customer scope.
-                var idPropInfo = dbScope.GetType().GetProperty(dbParentScopeType.Name + "Id");
-                // Without that property the walk stops here, and the remaining ancestor scopes add
-                // neither values nor definitions.
+                var idPropInfo = dbScope?.GetType().GetProperty(dbParentScopeType.Name + "Id");
+                // Without that record or property the walk stops here, and the remaining ancestor
+                // scopes add neither values nor definitions.
                 if (idPropInfo == null)
                     break;
                 

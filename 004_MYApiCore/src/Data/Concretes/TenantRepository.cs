@@ -104,9 +104,9 @@ namespace MY.ApiCore.Data.Concretes
 
         public virtual TEntity UpdateFromContext(int tenantId, TEntity source, TEntity target)
         {
-            source.TenantId = tenantId;
+            source.TenantId = target.TenantId;
             source.Id = target.Id;
-            if (source.TenantId != tenantId)
+            if (tenantId > 0 && source.TenantId != tenantId)
             {
                 throw new Exception($@"{typeof(TEntity)}({source.Id}) not found for tenant({tenantId})");
             }
@@ -116,9 +116,9 @@ namespace MY.ApiCore.Data.Concretes
 
         public virtual async Task<TEntity> UpdateFromContextAsync(int tenantId, TEntity source, TEntity target)
         {
-            source.TenantId = tenantId;
+            source.TenantId = target.TenantId;
             source.Id = target.Id;
-            if (source.TenantId != tenantId)
+            if (tenantId > 0 && source.TenantId != tenantId)
             {
                 throw new Exception($@"{typeof(TEntity)}({source.Id}) not found for tenant({tenantId})");
             }

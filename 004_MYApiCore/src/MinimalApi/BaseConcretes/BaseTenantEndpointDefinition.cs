@@ -83,7 +83,7 @@ namespace MY.ApiCore.MinimalApi.BaseConcretes
 			try
 			{
 				OnBeforeGet?.Invoke(repository,mapper,claimsPrincipal, id);
-				OnBeforeGetAsync?.Invoke(repository,mapper,claimsPrincipal, id);
+				await (OnBeforeGetAsync?.Invoke(repository,mapper,claimsPrincipal, id) ?? Task.CompletedTask);
 				logger.LogInformation("Getting {TypeName} for id {Id}", typeof(T).Name, id);
 
 				var tenantId = -1;
@@ -96,7 +96,7 @@ namespace MY.ApiCore.MinimalApi.BaseConcretes
 
 				var dto = mapper.Map<TDto>(item);
 				OnAfterGet?.Invoke(dto);
-				OnAfterGetAsync?.Invoke(dto);
+				await (OnAfterGetAsync?.Invoke(dto) ?? Task.CompletedTask);
 
 				return Results.Ok(dto);
 			}
@@ -111,7 +111,7 @@ namespace MY.ApiCore.MinimalApi.BaseConcretes
 			try
 			{
 				OnBeforeGetMany?.Invoke(repository,mapper, claimsPrincipal, options);
-                OnBeforeGetManyAsync?.Invoke(repository, mapper, claimsPrincipal, options);
+                await (OnBeforeGetManyAsync?.Invoke(repository, mapper, claimsPrincipal, options) ?? Task.CompletedTask);
                 logger.LogInformation("Getting {TypeName} items", typeof(T).Name);
 				var tenantId = -1;
 
@@ -125,7 +125,7 @@ namespace MY.ApiCore.MinimalApi.BaseConcretes
 
 
                 OnAfterGetMany?.Invoke(result);
-				OnAfterGetManyAsync?.Invoke(result);
+				await (OnAfterGetManyAsync?.Invoke(result) ?? Task.CompletedTask);
 				return Results.Ok(result);
 			}
 			catch (Exception e)
@@ -139,7 +139,7 @@ namespace MY.ApiCore.MinimalApi.BaseConcretes
 			try
 			{
 				OnBeforePost?.Invoke(repository, mapper, claimsPrincipal, dto);
-                OnBeforePostAsync?.Invoke(repository, mapper, claimsPrincipal, dto);
+                await (OnBeforePostAsync?.Invoke(repository, mapper, claimsPrincipal, dto) ?? Task.CompletedTask);
 
                 logger.LogInformation("Adding new {TypeName}", typeof(T).Name);
 
@@ -155,7 +155,7 @@ namespace MY.ApiCore.MinimalApi.BaseConcretes
 
 				await repository.AddAsync(tenantId, item);
 				OnAfterPost?.Invoke(item);
-				OnAfterPostAsync?.Invoke(item);
+				await (OnAfterPostAsync?.Invoke(item) ?? Task.CompletedTask);
 
 				return Results.Ok("Add " + typeof(T).Name + " Id=" + item.Id);
 			}
@@ -170,7 +170,7 @@ namespace MY.ApiCore.MinimalApi.BaseConcretes
 			try
 			{
 				OnBeforePut?.Invoke(repository,mapper,claimsPrincipal, dto);
-				OnBeforePutAsync?.Invoke(repository, mapper, claimsPrincipal, dto);
+				await (OnBeforePutAsync?.Invoke(repository, mapper, claimsPrincipal, dto) ?? Task.CompletedTask);
 
 				logger.LogInformation("Updating {TypeName}", typeof(T).Name);
 
@@ -186,7 +186,7 @@ namespace MY.ApiCore.MinimalApi.BaseConcretes
 
 				await repository.UpdateAsync(tenantId, item);
 				OnAfterPut?.Invoke(item);
-				OnAfterPutAsync?.Invoke(item);
+				await (OnAfterPutAsync?.Invoke(item) ?? Task.CompletedTask);
 				return Results.Ok("Update " + typeof(T).Name + " Id=" + item.Id);
 
 			}
@@ -201,7 +201,7 @@ namespace MY.ApiCore.MinimalApi.BaseConcretes
 			try
 			{
 				OnBeforeDelete?.Invoke(repository,mapper,claimsPrincipal, id);
-                OnBeforeDeleteAsync?.Invoke(repository, mapper, claimsPrincipal, id);
+                await (OnBeforeDeleteAsync?.Invoke(repository, mapper, claimsPrincipal, id) ?? Task.CompletedTask);
 
                 logger.LogInformation("Deleting {TypeName} for id {Id}", typeof(T).Name, id);
 
@@ -212,7 +212,7 @@ namespace MY.ApiCore.MinimalApi.BaseConcretes
 
 				await repository.RemoveAsync(tenantId, id);
 				OnAfterDelete?.Invoke();
-				OnAfterDeleteAsync?.Invoke();
+				await (OnAfterDeleteAsync?.Invoke() ?? Task.CompletedTask);
 
 				return Results.Ok();
 			}
