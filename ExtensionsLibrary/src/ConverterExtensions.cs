@@ -407,7 +407,7 @@ namespace ExtensionsLibrary
                 }
                 catch (Exception)
                 {
-                    return (T)defaultValue;
+                    return defaultValue;
                 }
             }
             else
@@ -420,7 +420,7 @@ namespace ExtensionsLibrary
                 }
                 catch (Exception)
                 {
-                    return (T)defaultValue;
+                    return defaultValue;
                 }
             }
         }

@@ -36,8 +36,8 @@ public static class ImageExtensions
 
         // A string goes in as-is, so it is not wrapped in JSON quotes. Anything else, null
         // included, goes through the JSON serializer.
-        if (qrObject is string)
-            plainText = (string)qrObject;
+        if (qrObject is string text)
+            plainText = text;
         else
             // Serialize Object
             plainText = JsonConvert.SerializeObject(qrObject,
@@ -62,9 +62,7 @@ public static class ImageExtensions
 
         // The XML doc promises BMP bytes, so changing the format changes what every caller
         // receives.
-        var bytes = bitmap.ImageToBytes(ImageFormat.Bmp);
-
-        return bytes;
+        return bitmap.ImageToBytes(ImageFormat.Bmp);
     }
 
     /// <summary>
@@ -185,8 +183,7 @@ public static class ImageExtensions
 
         ms.Write(imageBytes, 0, imageBytes.Length);
         // Passing true applies colour-management data embedded in the image, if there is any.
-        var image = Image.FromStream(ms, true);
-        return image;
+        return Image.FromStream(ms, true);
     }
 
     /// <summary>

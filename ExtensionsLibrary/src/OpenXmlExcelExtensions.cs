@@ -193,13 +193,12 @@ public static class OpenXmlExcelExtensions
                         StyleIndex = 2U,
                     };
 
-                    var width = attribute.Width;
                     columns.Append(new Column()
                     {
                         Max = colIndex,
                         Min = colIndex,
                         CustomWidth = false,
-                        Width = width,
+                        Width = attribute.Width,
                     });
 
                     // The attributed properties are never more than properties.Length, so the
@@ -300,13 +299,12 @@ public static class OpenXmlExcelExtensions
                         StyleIndex = 2U,
                     };
 
-                    var width = attribute.Width;
                     columns.Append(new Column()
                     {
                         Max = colIndex,
                         Min = colIndex,
                         CustomWidth = false,
-                        Width = width,
+                        Width = attribute.Width,
                     });
 
                     // The attributed properties are never more than properties.Length, so the
@@ -455,9 +453,7 @@ public static class OpenXmlExcelExtensions
             );
 
         // The Stylesheet children follow schema order: fonts, fills, borders, then cellFormats.
-        Stylesheet stylesheet = new Stylesheet(fonts, fills, borders, cellFormats);
-
-        return stylesheet;
+        return new Stylesheet(fonts, fills, borders, cellFormats);
     }
 
     #endregion
