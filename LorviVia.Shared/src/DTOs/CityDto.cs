@@ -3,7 +3,7 @@ using MY.Shared.DTOs;
 namespace LorviVia.Shared.DTOs;
 
 /// <summary>
-/// City lookup entry; all its fields come from BaseDto.
+/// City lookup entry; its own fields are in CityDto.Properties.cs.
 /// </summary>
 public partial class CityDto : BaseDto
 {
