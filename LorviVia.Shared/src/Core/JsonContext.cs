@@ -9,24 +9,20 @@ using System.Text.Json.Serialization.Metadata;
 
 namespace LorviVia.Shared.Core
 {
-    // CLASS: JsonContext
-    // Extends: JsonSerializerContext
-    // Implements: IJsonTypeInfoResolver
-
-    [System.Text.Json.Serialization.JsonSerializable(typeof(LoadResult))]
-    [System.Text.Json.Serialization.JsonSerializable(typeof(CityDto))]
-    [System.Text.Json.Serialization.JsonSerializable(typeof(AttachmentDefinitionDto))]
-    [System.Text.Json.Serialization.JsonSerializable(typeof(System.Collections.Generic.IEnumerable<AttachmentDefinitionDto>))]
-    [System.Text.Json.Serialization.JsonSerializable(typeof(AttachmentDto))]
-    [System.Text.Json.Serialization.JsonSerializable(typeof(Coordinate))]
-    [System.Text.Json.Serialization.JsonSerializable(typeof(ErrorDto))]
-    [System.Text.Json.Serialization.JsonSerializable(typeof(SubscriptionFormDto))]
-    [System.Text.Json.Serialization.JsonSerializable(typeof(TaxOfficeDto))]
-    [System.Text.Json.Serialization.JsonSerializable(typeof(TownDto))]
-    [System.Text.Json.Serialization.JsonSerializable(typeof(UploadedFile))]
-    [System.Text.Json.Serialization.JsonSerializable(typeof(MY.Shared.DTOs.AuthenticationDto))]
-    [System.Text.Json.Serialization.JsonSerializable(typeof(MY.Shared.DTOs.UserCreateDto))]
-    [System.Text.Json.Serialization.JsonSerializable(typeof(MY.Shared.DTOs.UserReadDto))]
+    [JsonSerializable(typeof(LoadResult))]
+    [JsonSerializable(typeof(CityDto))]
+    [JsonSerializable(typeof(AttachmentDefinitionDto))]
+    [JsonSerializable(typeof(IEnumerable<AttachmentDefinitionDto>))]
+    [JsonSerializable(typeof(AttachmentDto))]
+    [JsonSerializable(typeof(Coordinate))]
+    [JsonSerializable(typeof(ErrorDto))]
+    [JsonSerializable(typeof(SubscriptionFormDto))]
+    [JsonSerializable(typeof(TaxOfficeDto))]
+    [JsonSerializable(typeof(TownDto))]
+    [JsonSerializable(typeof(UploadedFile))]
+    [JsonSerializable(typeof(MY.Shared.DTOs.AuthenticationDto))]
+    [JsonSerializable(typeof(MY.Shared.DTOs.UserCreateDto))]
+    [JsonSerializable(typeof(MY.Shared.DTOs.UserReadDto))]
     public partial class JsonContext : JsonSerializerContext, IJsonTypeInfoResolver
     {
     }

@@ -63,10 +63,10 @@ public class SubscriptionFormDto : BaseDto
     [Description("Başvuran yapının Vergi Dairesi")]
     public int TaxOfficeId { get; set; }
 
-    [JsonPropertyName("tcNo")]
     /// <summary>
     /// TcNo applies to Real subscribers and TaxNo to Legal ones. Neither is enforced here.
     /// </summary>
+    [JsonPropertyName("tcNo")]
     [Description("Gerçek kişi için TC kimlik numarası")]
     public string TcNo { get; set; }
 
@@ -81,10 +81,10 @@ public class SubscriptionFormDto : BaseDto
     [JsonPropertyName("facilityName")]
     public string FacilityName { get; set; } = string.Empty;
 
-    [JsonPropertyName("facilityCityId")]
     /// <summary>
     /// Zero in these ids means no city or town has been chosen.
     /// </summary>
+    [JsonPropertyName("facilityCityId")]
     public int FacilityCityId { get; set; }
 
     [JsonPropertyName("facilityCityBlock")]
@@ -110,9 +110,6 @@ public class SubscriptionFormDto : BaseDto
     /// null.
     /// </summary>
     [JsonPropertyName("coordinates")]
-    /// <summary>
-    /// Coordinates starts empty, not null, so callers can enumerate it without a null check.
-    /// </summary>
     public IEnumerable<Coordinate> Coordinates { get; set; } = new List<Coordinate>();
 
     /// <summary>
@@ -122,11 +119,11 @@ public class SubscriptionFormDto : BaseDto
     [Description("Santralde bulunan üretim birimi sayısı.")]
     public decimal UnitCount { get; set; }
 
-    [JsonPropertyName("unitPower")]
     /// <summary>
     /// UnitPower is in watts. FacilityPower is presumably the unit count times the unit power, but
     /// nothing here computes or checks that.
     /// </summary>
+    [JsonPropertyName("unitPower")]
     [Description("Birimin WATT cinsinden güç karşılıkları.")]
     public decimal UnitPower { get; set; }
 
@@ -145,12 +142,10 @@ public class SubscriptionFormDto : BaseDto
     /// <summary>
     /// Inverter power is free text, unlike the decimal power fields, so no arithmetic can be done
     /// on it.
-    /// </summary>
-    [JsonPropertyName("inverterPower")]
-    /// <summary>
     /// InverterPower is free text, not a number, so units and formatting depend on whoever fills it
     /// in.
     /// </summary>
+    [JsonPropertyName("inverterPower")]
     [Description("İnverterlerin Gücü")]
     public string InverterPower { get; set; } = string.Empty;
 
@@ -170,11 +165,11 @@ public class SubscriptionFormDto : BaseDto
     [Description("DALSATRA'in kapladığı yüzey alanı")]
     public decimal PlantArea { get; set; }
 
-    [JsonPropertyName("resourceType")]
     /// <summary>
     /// These defaults describe a new form: a land-mounted plant on a fixed optimum-angle system, at
     /// medium voltage, for an individual business subscriber, waiting for approval.
     /// </summary>
+    [JsonPropertyName("resourceType")]
     public ResourceType ResourceType { get; set; } = ResourceType.Sun;
 
     /// <summary>
