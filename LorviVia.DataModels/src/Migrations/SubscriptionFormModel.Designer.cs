@@ -1,257 +1,113 @@
+using Microsoft.EntityFrameworkCore;
 using System;
 using LorviVia.DataModels.Db;
-using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
-using Microsoft.EntityFrameworkCore.Metadata;
 using Microsoft.EntityFrameworkCore.Migrations;
-using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
 
 #nullable disable
 
 namespace LorviVia.DataModels.Migrations
 {
+    /// <inheritdoc />
+    [DbContext(typeof(RalneViaDb))]
+    [Migration("20231021125220_SubscriptionFormModel")]
     public partial class SubscriptionFormModel : Migration
     {
-        /// <inheritdoc />
-        protected override void Up(MigrationBuilder migrationBuilder)
+        /// <summary>
+        /// The model as this migration leaves it: the previous migration's model and what this one changes.
+        /// </summary>
+        protected override void BuildTargetModel(ModelBuilder modelBuilder)
         {
-            migrationBuilder.DropColumn(
-                name: "FACILITY_POSTAL_CODE",
-                table: "tb_SUBSCRIPTION_FORMS");
-
-            migrationBuilder.RenameColumn(
-                name: "Guid",
-                table: "tb_SUBSCRIPTION_FORMS",
-                newName: "GUID");
-
-            migrationBuilder.RenameColumn(
-                name: "SUBSCRIPTION_QUALITY",
-                table: "tb_SUBSCRIPTION_FORMS",
-                newName: "UNIT_POWER");
-
-            migrationBuilder.RenameColumn(
-                name: "SUBSCRIPTION_NO",
-                table: "tb_SUBSCRIPTION_FORMS",
-                newName: "POWER_MAINSTATION");
-
-            migrationBuilder.RenameColumn(
-                name: "SUBSCRIPTION_GROUP",
-                table: "tb_SUBSCRIPTION_FORMS",
-                newName: "INVERTER_COUNT");
-
-            migrationBuilder.RenameColumn(
-                name: "PORT",
-                table: "tb_SUBSCRIPTION_FORMS",
-                newName: "FACILITY_CITY_PARCEL");
-
-            migrationBuilder.RenameColumn(
-                name: "INVERTER_TOTAL",
-                table: "tb_SUBSCRIPTION_FORMS",
-                newName: "FACILITY_CITY_PAFTA");
-
-            migrationBuilder.AddColumn<DateTime>(
-                name: "APPLICATION_DATE",
-                table: "tb_SUBSCRIPTION_FORMS",
-                type: "TEXT",
-                nullable: false,
-                defaultValue: new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified));
-
-            migrationBuilder.AddColumn<int>(
-                name: "APPLICATION_TYPE",
-                table: "tb_SUBSCRIPTION_FORMS",
-                type: "INTEGER",
-                nullable: false,
-                defaultValue: 0);
-
-            migrationBuilder.AddColumn<int>(
-                name: "CARRIER_SYSTEM_TYPE",
-                table: "tb_SUBSCRIPTION_FORMS",
-                type: "INTEGER",
-                nullable: false,
-                defaultValue: 0);
-
-            migrationBuilder.AddColumn<int>(
-                name: "CONFIRM_STATUS",
-                table: "tb_SUBSCRIPTION_FORMS",
-                type: "INTEGER",
-                nullable: false,
-                defaultValue: 0);
-
-            migrationBuilder.AddColumn<string>(
-                name: "FACILITY_CITY_BLOCK",
-                table: "tb_SUBSCRIPTION_FORMS",
-                type: "TEXT",
-                nullable: false,
-                defaultValue: "");
-
-            migrationBuilder.AddColumn<int>(
-                name: "FACILITY_LOCATION",
-                table: "tb_SUBSCRIPTION_FORMS",
-                type: "INTEGER",
-                nullable: false,
-                defaultValue: 0);
-
-            migrationBuilder.AddColumn<bool>(
-                name: "IS_SIGNED",
-                table: "tb_SUBSCRIPTION_FORMS",
-                type: "INTEGER",
-                nullable: false,
-                defaultValue: false);
-
-            migrationBuilder.AddColumn<int>(
-                name: "PHOTOVOLTAIC_MODULE",
-                table: "tb_SUBSCRIPTION_FORMS",
-                type: "INTEGER",
-                nullable: false,
-                defaultValue: 0);
-
-            migrationBuilder.AddColumn<int>(
-                name: "RESOURCE_TYPE",
-                table: "tb_SUBSCRIPTION_FORMS",
-                type: "INTEGER",
-                nullable: false,
-                defaultValue: 0);
-
-            migrationBuilder.AddColumn<int>(
-                name: "SUBSCRIBER_GROUP",
-                table: "tb_SUBSCRIPTION_FORMS",
-                type: "INTEGER",
-                nullable: false,
-                defaultValue: 0);
-
-            migrationBuilder.AddColumn<int>(
-                name: "SUBSCRIBER_TYPE",
-                table: "tb_SUBSCRIPTION_FORMS",
-                type: "INTEGER",
-                nullable: false,
-                defaultValue: 0);
-
-            migrationBuilder.AddColumn<int>(
-                name: "TAX_OFFICE_ID",
-                table: "tb_SUBSCRIPTION_FORMS",
-                type: "INTEGER",
-                nullable: false,
-                defaultValue: 0);
-
-            migrationBuilder.AddColumn<int>(
-                name: "VOLTAGE_CLASSIFICATION",
-                table: "tb_SUBSCRIPTION_FORMS",
-                type: "INTEGER",
-                nullable: false,
-                defaultValue: 0);
-
-            migrationBuilder.CreateIndex(
-                name: "IX_tb_SUBSCRIPTION_FORMS_TAX_OFFICE_ID",
-                table: "tb_SUBSCRIPTION_FORMS",
-                column: "TAX_OFFICE_ID");
-
-            migrationBuilder.AddForeignKey(
-                name: "FK_tb_SUBSCRIPTION_FORMS_def_TAX_OFFICES_TAX_OFFICE_ID",
-                table: "tb_SUBSCRIPTION_FORMS",
-                column: "TAX_OFFICE_ID",
-                principalTable: "def_TAX_OFFICES",
-                principalColumn: "ID",
-                onDelete: ReferentialAction.Restrict);
+            BuildModel(modelBuilder);
         }
 
-        /// <inheritdoc />
-        protected override void Down(MigrationBuilder migrationBuilder)
+        internal static void BuildModel(ModelBuilder modelBuilder)
         {
-            migrationBuilder.DropForeignKey(
-                name: "FK_tb_SUBSCRIPTION_FORMS_def_TAX_OFFICES_TAX_OFFICE_ID",
-                table: "tb_SUBSCRIPTION_FORMS");
+            AttachmentMimeType.BuildModel(modelBuilder);
 
-            migrationBuilder.DropIndex(
-                name: "IX_tb_SUBSCRIPTION_FORMS_TAX_OFFICE_ID",
-                table: "tb_SUBSCRIPTION_FORMS");
+            modelBuilder.Entity("LorviVia.DataModels.DataModels.SubscriptionForm", b =>
+                {
+                    b.Ignore("FacilityPostalCode");
 
-            migrationBuilder.DropColumn(
-                name: "APPLICATION_DATE",
-                table: "tb_SUBSCRIPTION_FORMS");
+                    b.Property<Guid>("Guid")
+                        .HasColumnName("GUID");
 
-            migrationBuilder.DropColumn(
-                name: "APPLICATION_TYPE",
-                table: "tb_SUBSCRIPTION_FORMS");
+                    b.Property<string>("SubscriptionQuality")
+                        .HasColumnName("UNIT_POWER");
 
-            migrationBuilder.DropColumn(
-                name: "CARRIER_SYSTEM_TYPE",
-                table: "tb_SUBSCRIPTION_FORMS");
+                    b.Property<string>("SubscriptionNo")
+                        .HasColumnName("POWER_MAINSTATION");
 
-            migrationBuilder.DropColumn(
-                name: "CONFIRM_STATUS",
-                table: "tb_SUBSCRIPTION_FORMS");
+                    b.Property<string>("SubscriptionGroup")
+                        .HasColumnName("INVERTER_COUNT");
 
-            migrationBuilder.DropColumn(
-                name: "FACILITY_CITY_BLOCK",
-                table: "tb_SUBSCRIPTION_FORMS");
+                    b.Property<string>("Port")
+                        .HasColumnName("FACILITY_CITY_PARCEL");
 
-            migrationBuilder.DropColumn(
-                name: "FACILITY_LOCATION",
-                table: "tb_SUBSCRIPTION_FORMS");
+                    b.Property<string>("InverterTotal")
+                        .HasColumnName("FACILITY_CITY_PAFTA");
 
-            migrationBuilder.DropColumn(
-                name: "IS_SIGNED",
-                table: "tb_SUBSCRIPTION_FORMS");
+                    b.Property<DateTime>("ApplicationDate")
+                        .HasColumnType("TEXT")
+                        .HasColumnName("APPLICATION_DATE");
 
-            migrationBuilder.DropColumn(
-                name: "PHOTOVOLTAIC_MODULE",
-                table: "tb_SUBSCRIPTION_FORMS");
+                    b.Property<int>("ApplicationType")
+                        .HasColumnType("INTEGER")
+                        .HasColumnName("APPLICATION_TYPE");
 
-            migrationBuilder.DropColumn(
-                name: "RESOURCE_TYPE",
-                table: "tb_SUBSCRIPTION_FORMS");
+                    b.Property<int>("CarrierSystemType")
+                        .HasColumnType("INTEGER")
+                        .HasColumnName("CARRIER_SYSTEM_TYPE");
 
-            migrationBuilder.DropColumn(
-                name: "SUBSCRIBER_GROUP",
-                table: "tb_SUBSCRIPTION_FORMS");
+                    b.Property<int>("ConfirmStatus")
+                        .HasColumnType("INTEGER")
+                        .HasColumnName("CONFIRM_STATUS");
 
-            migrationBuilder.DropColumn(
-                name: "SUBSCRIBER_TYPE",
-                table: "tb_SUBSCRIPTION_FORMS");
+                    b.Property<string>("FacilityCityBlock")
+                        .IsRequired()
+                        .HasColumnType("TEXT")
+                        .HasColumnName("FACILITY_CITY_BLOCK");
 
-            migrationBuilder.DropColumn(
-                name: "TAX_OFFICE_ID",
-                table: "tb_SUBSCRIPTION_FORMS");
+                    b.Property<int>("FacilityLocation")
+                        .HasColumnType("INTEGER")
+                        .HasColumnName("FACILITY_LOCATION");
 
-            migrationBuilder.DropColumn(
-                name: "VOLTAGE_CLASSIFICATION",
-                table: "tb_SUBSCRIPTION_FORMS");
+                    b.Property<bool>("IsSigned")
+                        .HasColumnType("INTEGER")
+                        .HasColumnName("IS_SIGNED");
 
-            migrationBuilder.RenameColumn(
-                name: "GUID",
-                table: "tb_SUBSCRIPTION_FORMS",
-                newName: "Guid");
+                    b.Property<int>("PhotovoltaicModule")
+                        .HasColumnType("INTEGER")
+                        .HasColumnName("PHOTOVOLTAIC_MODULE");
 
-            migrationBuilder.RenameColumn(
-                name: "UNIT_POWER",
-                table: "tb_SUBSCRIPTION_FORMS",
-                newName: "SUBSCRIPTION_QUALITY");
+                    b.Property<int>("ResourceType")
+                        .HasColumnType("INTEGER")
+                        .HasColumnName("RESOURCE_TYPE");
 
-            migrationBuilder.RenameColumn(
-                name: "POWER_MAINSTATION",
-                table: "tb_SUBSCRIPTION_FORMS",
-                newName: "SUBSCRIPTION_NO");
+                    b.Property<int>("SubscriberGroup")
+                        .HasColumnType("INTEGER")
+                        .HasColumnName("SUBSCRIBER_GROUP");
 
-            migrationBuilder.RenameColumn(
-                name: "INVERTER_COUNT",
-                table: "tb_SUBSCRIPTION_FORMS",
-                newName: "SUBSCRIPTION_GROUP");
+                    b.Property<int>("SubscriberType")
+                        .HasColumnType("INTEGER")
+                        .HasColumnName("SUBSCRIBER_TYPE");
 
-            migrationBuilder.RenameColumn(
-                name: "FACILITY_CITY_PARCEL",
-                table: "tb_SUBSCRIPTION_FORMS",
-                newName: "PORT");
+                    b.Property<int>("TaxOfficeId")
+                        .HasColumnType("INTEGER")
+                        .HasColumnName("TAX_OFFICE_ID");
 
-            migrationBuilder.RenameColumn(
-                name: "FACILITY_CITY_PAFTA",
-                table: "tb_SUBSCRIPTION_FORMS",
-                newName: "INVERTER_TOTAL");
+                    b.Property<int>("VoltageClassification")
+                        .HasColumnType("INTEGER")
+                        .HasColumnName("VOLTAGE_CLASSIFICATION");
 
-            migrationBuilder.AddColumn<string>(
-                name: "FACILITY_POSTAL_CODE",
-                table: "tb_SUBSCRIPTION_FORMS",
-                type: "TEXT",
-                nullable: true);
+                    b.HasIndex("TaxOfficeId");
+
+                    b.HasOne("LorviVia.DataModels.DataModels.TaxOffice", "TaxOffice")
+                        .WithMany()
+                        .HasForeignKey("TaxOfficeId")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+                });
         }
     }
 }

@@ -11,7 +11,7 @@ namespace LorviVia.DataModels.Migrations
     public partial class Init : Migration
     {
         /// <summary>
-        /// Creates every table that Init.2.cs records, with its seed rows; Down in Init.cs drops them again.
+        /// Creates every table that Init.Designer.cs records, with its seed rows; Down in Init.cs drops them again.
         /// </summary>
         protected override void Up(MigrationBuilder migrationBuilder)
         {
