@@ -99,7 +99,7 @@ public class DataModelTests : IClassFixture<ProgramFactory>, IDisposable
 
         using (var context = NewContext())
         {
-            var form = context.SimpleForms.Single();
+            var form = context.SubscriptionForms.Single();
             Assert.StartsWith("G", form.Guid);
             Assert.Equal(("ANKARA", "Çankaya", "ANKARA", "Çankaya"), (form.CityInfo, form.TownInfo, form.FacilityCityInfo, form.FacilityTownInfo));
             Assert.Equal("Kavaklıdere / 123", form.TcVkn);

@@ -14,7 +14,7 @@ public class RalneViaDb(
     /// <summary>
     /// EF Core assigns this set when the context is built.
     /// </summary>
-    public DbSet<SubscriptionForm> SimpleForms { get; set; } = null!;
+    public DbSet<SubscriptionForm> SubscriptionForms { get; set; } = null!;
     public DbSet<City> Cities { get; set; } = null!;
     public DbSet<Town> Towns { get; set; } = null!;
     public DbSet<TaxOffice> TaxOffices { get; set; } = null!;
