@@ -135,43 +135,43 @@ namespace LorviVia.DataModels.DataModels
         [Column("FACILITY_LOCATION")] public FacilityLocation FacilityLocation { get; set; }
 
         /// <summary>
-        /// The checkbox helpers compare against raw enum values 0, 1 and 2, so they follow member
-        /// order and not names; a value outside these leaves every box unchecked.
+        /// The checkbox helpers give one box to each member; a value outside the members leaves
+        /// every box unchecked.
         /// </summary>
-        [NotMapped] public string Fl0 => FacilityLocation == 0 ? "[X]" : "[ ]";
+        [NotMapped] public string Fl0 => FacilityLocation == FacilityLocation.Roof ? "[X]" : "[ ]";
 
-        [NotMapped] public string Fl1 => FacilityLocation == (FacilityLocation)1 ? "[X]" : "[ ]";
+        [NotMapped] public string Fl1 => FacilityLocation == FacilityLocation.Front ? "[X]" : "[ ]";
 
-        [NotMapped] public string Fl2 => FacilityLocation == (FacilityLocation)2 ? "[X]" : "[ ]";
+        [NotMapped] public string Fl2 => FacilityLocation == FacilityLocation.Land ? "[X]" : "[ ]";
 
         [Column("CARRIER_SYSTEM_TYPE")] public CarrierSystemType CarrierSystemType { get; set; }
 
-        [NotMapped] public string Cst0 => CarrierSystemType == 0 ? "[X]" : "[ ]";
+        [NotMapped] public string Cst0 => CarrierSystemType == CarrierSystemType.Optimum ? "[X]" : "[ ]";
 
-        [NotMapped] public string Cst1 => CarrierSystemType == (CarrierSystemType)1 ? "[X]" : "[ ]";
+        [NotMapped] public string Cst1 => CarrierSystemType == CarrierSystemType.SingleAxis ? "[X]" : "[ ]";
 
-        [NotMapped] public string Cst2 => CarrierSystemType == (CarrierSystemType)2 ? "[X]" : "[ ]";
+        [NotMapped] public string Cst2 => CarrierSystemType == CarrierSystemType.DoubleAxis ? "[X]" : "[ ]";
 
         [Column("PHOTOVOLTAIC_MODULE")] public PhotovoltaicModule PhotovoltaicModule { get; set; }
 
-        [NotMapped] public string Pm0 => PhotovoltaicModule == 0 ? "[X]" : "[ ]";
+        [NotMapped] public string Pm0 => PhotovoltaicModule == PhotovoltaicModule.ThinFilm ? "[X]" : "[ ]";
 
-        [NotMapped] public string Pm1 => PhotovoltaicModule == (PhotovoltaicModule)1 ? "[X]" : "[ ]";
+        [NotMapped] public string Pm1 => PhotovoltaicModule == PhotovoltaicModule.Polycrystalline ? "[X]" : "[ ]";
 
-        [NotMapped] public string Pm2 => PhotovoltaicModule == (PhotovoltaicModule)2 ? "[X]" : "[ ]";
+        [NotMapped] public string Pm2 => PhotovoltaicModule == PhotovoltaicModule.SingleCrystal ? "[X]" : "[ ]";
 
         /// <summary>
         /// PhotovoltaicModule has four boxes, one more than the other groups.
         /// </summary>
-        [NotMapped] public string Pm3 => PhotovoltaicModule == (PhotovoltaicModule)3 ? "[X]" : "[ ]";
+        [NotMapped] public string Pm3 => PhotovoltaicModule == PhotovoltaicModule.Other ? "[X]" : "[ ]";
 
         [Column("VOLTAGE_CLASSIFICATION")] public VoltageClassification VoltageClassification { get; set; }
 
-        [NotMapped] public string Vc0 => VoltageClassification == 0 ? "[X]" : "[ ]";
+        [NotMapped] public string Vc0 => VoltageClassification == VoltageClassification.LowVoltageSinglePhase ? "[X]" : "[ ]";
 
-        [NotMapped] public string Vc1 => VoltageClassification == (VoltageClassification)1 ? "[X]" : "[ ]";
+        [NotMapped] public string Vc1 => VoltageClassification == VoltageClassification.LowVoltage ? "[X]" : "[ ]";
 
-        [NotMapped] public string Vc2 => VoltageClassification == (VoltageClassification)2 ? "[X]" : "[ ]";
+        [NotMapped] public string Vc2 => VoltageClassification == VoltageClassification.MediumVoltage ? "[X]" : "[ ]";
 
         [NotMapped]
         public string VoltageClassificationDescription => VoltageClassification.GetDescription();

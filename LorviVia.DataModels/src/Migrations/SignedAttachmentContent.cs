@@ -11,7 +11,7 @@ namespace LorviVia.DataModels.Migrations
     /// <inheritdoc />
     [DbContext(typeof(RalneViaDb))]
     [Migration("20231029120000_SignedAttachmentContent")]
-    public partial class SignedAttachmentContent : Microsoft.EntityFrameworkCore.Migrations.Migration
+    public partial class SignedAttachmentContent : Migration
     {
         /// <summary>
         /// Keeps the signed copy of an attachment beside its file contents.
