@@ -40,7 +40,6 @@ namespace MY.ApiCore.Helpers
 
         public async Task<bool> SendMailAsync(string subject, string message, string senderDisplayName, MailAddress[] ccs, params MailAddress[] receivers)
         {
-			var s = message + SIGNATURE;
 
             var creds = _smtpClient.Credentials as NetworkCredential;
 
@@ -50,7 +49,7 @@ namespace MY.ApiCore.Helpers
             var mailAddress = new MailAddress(creds.UserName, senderDisplayName);
             using var email = new MailMessage();
             email.Subject = subject;
-            email.Body = s;
+            email.Body = message + SIGNATURE;
             email.IsBodyHtml = true;
             email.Sender = mailAddress;
             email.From = mailAddress;
@@ -80,7 +79,7 @@ namespace MY.ApiCore.Helpers
                 _sendLock.Release();
             }
 
-            return await Task.FromResult(true);
+            return true;
         }
     }
 }

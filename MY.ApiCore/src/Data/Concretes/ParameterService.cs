@@ -432,9 +432,7 @@ private IEnumerable<ParameterValue> GetParametersForScopeChain(int scopeReferenc
     var missingValues = GetMissingDefaultParametersInternal(scopeDefinitions, scopeValues);
     // Both sides are materialised before the union, because the default rows are built in memory
     // by GetDefaultValue.
-    var result = scopeValues.ToList().Union(missingValues.ToList());
-    
-    return result;
+    return scopeValues.ToList().Union(missingValues.ToList());
 }
     
     /// <summary>

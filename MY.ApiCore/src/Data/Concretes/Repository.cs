@@ -121,7 +121,7 @@ namespace MY.ApiCore.Data.Concretes
         {
             source.Id = target.Id;
             _context.Entry(target).CurrentValues.SetValues(source);
-            return await  Task.FromResult(target);
+            return target;
         }
 
 

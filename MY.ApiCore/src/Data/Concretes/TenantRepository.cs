@@ -44,7 +44,7 @@ namespace MY.ApiCore.Data.Concretes
 
         public async Task<int> CountAsync(int tenantId)
         {
-            IQueryable<TEntity> query = _context.Set<TEntity>().AsQueryable(); ;
+            IQueryable<TEntity> query = _context.Set<TEntity>().AsQueryable();
             return await MainFilter(query, tenantId).CountAsync();
         }
 
@@ -123,7 +123,7 @@ namespace MY.ApiCore.Data.Concretes
                 throw new Exception($@"{typeof(TEntity)}({source.Id}) not found for tenant({tenantId})");
             }
             _context.Entry(target).CurrentValues.SetValues(source);
-            return await Task.FromResult(target);
+            return target;
         }
 
         public virtual TEntity UpdateFromContext(int tenantId, TEntity entity)

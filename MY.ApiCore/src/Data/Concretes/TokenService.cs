@@ -29,9 +29,9 @@ namespace MY.ApiCore.Data.Concretes
             };
 
             TimeSpan expiryDuration = _configuration.GetValue<TimeSpan>("TokenService:ExpiryDuration", new TimeSpan(10, 30, 0));
-            string key = _configuration.GetValue<string>("TokenService:Key") ?? throw new InvalidOperationException("TokenService:Key is not configured."); ;
-            string issuer = _configuration.GetValue<string>("TokenService:Issuer", "www.issuer.example"); ;
-            string audience =  _configuration.GetValue<string>("TokenService:Audience", "https://localhost:5001"); ;
+            string key = _configuration.GetValue<string>("TokenService:Key") ?? throw new InvalidOperationException("TokenService:Key is not configured.");
+            string issuer = _configuration.GetValue<string>("TokenService:Issuer", "www.issuer.example");
+            string audience =  _configuration.GetValue<string>("TokenService:Audience", "https://localhost:5001");
 
             SigningCredentials credentials = new SigningCredentials(
                 new SymmetricSecurityKey(Encoding.UTF8.GetBytes(key)),
